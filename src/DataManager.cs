@@ -388,9 +388,9 @@ namespace CalendarTray
             string directory = CurrentDataPath;
             string filename = directory + "\\Settings.xml";
             // The LicenceId formula below takes the year from characters 0–3, the month from 5–6
-            // and the day from 8–9 of this culture-dependent short date string, then multiplies
-            // the joined digits by 5.
-            string today = DateTime.Today.ToShortDateString();
+            // and the day from 8–9 of this yyyy.MM.dd date string (the same in every culture), then
+            // multiplies the joined digits by 5.
+            string today = DateTime.Today.ToString("yyyy.MM.dd", System.Globalization.CultureInfo.InvariantCulture);
 
             settingsDataSet.Clear();
             try

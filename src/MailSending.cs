@@ -30,6 +30,7 @@ namespace CalendarTray
                  smtpConfigSettings.SmtpLoginName, smtpConfigSettings.SmtpPassword);
                smtpClient.Credentials = basicCredential;
                smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
+               settingRow = DataManager.LoadSettings(settingsDataSet);
 
                MailMessage message = new MailMessage(smtpConfigSettings.FromAddress, 
                                                      settingRow.EmailAddress, subject, mailBody);

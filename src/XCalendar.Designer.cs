@@ -701,6 +701,7 @@ namespace CalendarTray
             this.calendar.ItemClick += new System.Windows.Forms.Calendar.Calendar.CalendarItemEventHandler(this.calendar_ItemClick);
             this.calendar.ItemDoubleClick += new System.Windows.Forms.Calendar.Calendar.CalendarItemEventHandler(this.calendar_ItemDoubleClick);
             this.calendar.ItemMouseHover += new System.Windows.Forms.Calendar.Calendar.CalendarItemEventHandler(this.calendar_ItemMouseHover);
+            this.calendar.DayHeaderClick += new System.Windows.Forms.Calendar.Calendar.CalendarDayEventHandler(this.calendar_DayHeaderClick);
             this.calendar.Click += new System.EventHandler(this.calendar_Click);
             // 
             // contextMenuStrip
@@ -962,7 +963,7 @@ namespace CalendarTray
             this.minutestoolStripMenuItem4.Name = "minutestoolStripMenuItem4";
             this.minutestoolStripMenuItem4.Size = new System.Drawing.Size(112, 22);
             this.minutestoolStripMenuItem4.Text = "15 perc";
-            this.minutestoolStripMenuItem4.Click += new System.EventHandler(this.minutesToolStripMenuItem1_Click);
+            this.minutestoolStripMenuItem4.Click += new System.EventHandler(this.minutestoolStripMenuItem4_Click);
             // 
             // minutesToolStripMenuItem1
             // 
@@ -970,7 +971,7 @@ namespace CalendarTray
             this.minutesToolStripMenuItem1.Size = new System.Drawing.Size(112, 22);
             this.minutesToolStripMenuItem1.Text = "10 perc";
             this.minutesToolStripMenuItem1.Visible = false;
-            this.minutesToolStripMenuItem1.Click += new System.EventHandler(this.minutesToolStripMenuItem2_Click);
+            this.minutesToolStripMenuItem1.Click += new System.EventHandler(this.minutesToolStripMenuItem1_Click);
             // 
             // minutesToolStripMenuItem2
             // 
@@ -978,7 +979,7 @@ namespace CalendarTray
             this.minutesToolStripMenuItem2.Size = new System.Drawing.Size(112, 22);
             this.minutesToolStripMenuItem2.Text = "6 perc";
             this.minutesToolStripMenuItem2.Visible = false;
-            this.minutesToolStripMenuItem2.Click += new System.EventHandler(this.minutesToolStripMenuItem3_Click);
+            this.minutesToolStripMenuItem2.Click += new System.EventHandler(this.minutesToolStripMenuItem2_Click);
             // 
             // minutesToolStripMenuItem3
             // 
@@ -986,7 +987,7 @@ namespace CalendarTray
             this.minutesToolStripMenuItem3.Size = new System.Drawing.Size(112, 22);
             this.minutesToolStripMenuItem3.Text = "5 perc";
             this.minutesToolStripMenuItem3.Visible = false;
-            this.minutesToolStripMenuItem3.Click += new System.EventHandler(this.minutestoolStripMenuItem4_Click);
+            this.minutesToolStripMenuItem3.Click += new System.EventHandler(this.minutesToolStripMenuItem3_Click);
             // 
             // toolStripSeparator103
             // 
