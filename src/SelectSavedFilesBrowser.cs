@@ -80,14 +80,15 @@ namespace CalendarTray
 
           /// <summary>
           /// Builds the rows. Category, settings, contact and family celebration files are paired
-          /// with calendar files only by position in the order Directory.GetFiles returns them, not
-          /// by name or time.
+          /// with calendar files by position in name order, so the files of one backup (one time
+          /// stamp) share a row.
           /// </summary>
           private void SelectDataBaseBrowser_Load(object sender, EventArgs e)
           {
                // The calendar files fix the row count. Every later pass only fills rows that
                // already exist.
                string[] FoundFiles = Directory.GetFiles(mBackupPath, "Calendar*.xml");
+               Array.Sort(FoundFiles);
                int rowIndex;
                for (rowIndex = 0;rowIndex < FoundFiles.Length; rowIndex++)
                {
@@ -104,6 +105,7 @@ namespace CalendarTray
                int FoundFileCount = FoundFiles.Length;
                FoundFiles = null;
                FoundFiles = Directory.GetFiles(mBackupPath, "Category*.xml");
+               Array.Sort(FoundFiles);
                // The count is capped at the row count. With 3 calendar and 5 category files, only
                // the first 3 category files are placed and 2 are dropped. With 5 calendar and 2
                // category files, rows 3 to 5 keep an empty category.
@@ -116,6 +118,7 @@ namespace CalendarTray
                }
                FoundFiles = null;
                FoundFiles = Directory.GetFiles(mBackupPath, "Settings*.xml");
+               Array.Sort(FoundFiles);
 
                MaxCT = FoundFiles.Length;
                if (MaxCT > FoundFileCount)
@@ -126,6 +129,7 @@ namespace CalendarTray
                }
                FoundFiles = null;
                FoundFiles = Directory.GetFiles(mBackupPath, "Contact*.xml");
+               Array.Sort(FoundFiles);
 
                MaxCT = FoundFiles.Length;
                if (MaxCT > FoundFileCount)
@@ -136,6 +140,7 @@ namespace CalendarTray
                }
                FoundFiles = null;
                FoundFiles = Directory.GetFiles(mBackupPath, "FamilyCelebration*.xml");
+               Array.Sort(FoundFiles);
 
                MaxCT = FoundFiles.Length;
                if (MaxCT > FoundFileCount)

@@ -1035,6 +1035,7 @@ namespace CalendarTray
 						SaveXmlFiles(row.DatabasePath, row.BackupPath);
 					}
 				}
+				waitBox.Stop();
 			}
 			catch (Exception ex)
 			{

@@ -28,11 +28,12 @@ namespace LorlaLiaLicence.Licence
 					using (StreamReader sr = new StreamReader(versionEntry.Open()))
 						newVersion = new Version(sr.ReadToEnd().Trim());
 
-					Assembly entry = Assembly.GetEntryAssembly();
-					Version current = entry != null ? entry.GetName().Version : new Version(0, 0, 0, 0);
+					// The running program is the loaded assembly of that name.
+					Assembly program = Array.Find(AppDomain.CurrentDomain.GetAssemblies(), a => a.GetName().Name == name);
+					Version current = program != null ? program.GetName().Version : new Version(0, 0, 0, 0);
 					if (newVersion <= current) return 0;
 
-					string exeFolder = Path.GetDirectoryName(Application.ExecutablePath);
+					string exeFolder = Path.GetDirectoryName(program != null ? program.Location : Application.ExecutablePath);
 					foreach (ZipArchiveEntry e in zip.Entries)
 					{
 						if (e.Name.Length == 0 || e.FullName == "version.txt") continue;

@@ -1,0 +1,255 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CalendarTray.Tests
+{
+	/// <summary>Jobs 12 (settings), 14 (categories), 15 (contacts), 16 (family celebrations), 18 (data paths), 19 (restore browser).</summary>
+	public class DialogTests
+	{
+		static DataGridView Grid(Form f) { return Ui.Get<DataGridView>(f, "Grid"); }
+		/// <summary>Presses the grid tool strip's button: 0 new row, 1 delete row.</summary>
+		static void Tool(Control c, int button)
+		{
+			foreach (Control child in c.Controls)
+			{
+				if (child is Cobra.Custom.DataGridToolStrip) { ((ToolStrip)child).Items[button].PerformClick(); return; }
+				if (child.Controls.Count > 0 && Find(child)) { Tool(child, button); return; }
+			}
+		}
+		static bool Find(Control c) { return c is Cobra.Custom.DataGridToolStrip || c.Controls.Cast<Control>().Any(Find); }
+		/// <summary>Types a value into the cell of the grid row showing the data row (a sorted grid moves rows as they change).</summary>
+		static void Cell(Form f, DataRow row, string column, object value)
+		{
+			DataGridView g = Grid(f);
+			DataGridViewRow gr = g.Rows.Cast<DataGridViewRow>().First(r => r.DataBoundItem != null && ((DataRowView)r.DataBoundItem).Row == row);
+			g.CurrentCell = gr.Cells[Ui.Get<DataGridViewColumn>(f, column).Index];
+			g.CurrentCell.Value = value;
+		}
+		static void Cell(Form f, int row, string column, object value) { Cell(f, Current(f, row), column, value); }
+		static DataRow Current(Form f, int? index = null)
+		{
+			return ((DataRowView)Grid(f).Rows[index ?? Grid(f).CurrentRow.Index].DataBoundItem).Row;
+		}
+		static System.Collections.Generic.IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
+		static int RowOf(Form f, string column, string value)
+		{
+			return Grid(f).Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[Ui.Get<DataGridViewColumn>(f, column).Index].Value, value)).Index;
+		}
+
+		[Fact]
+		public void SettingsDialogWritesSettingsXmlAndTheMainWindowReloadsIt()
+		{
+			string dir = Ui.NewDataFolder();
+			XCalendar form = Ui.StartMainWindow();
+			try
+			{
+				var seen = Steps.Drive(() => Ui.Click(form, "settingsTollStripBtn"),
+					f => { Ui.Get<TextBox>(f, "widthEdit").Text = ""; Steps.Ok(f); },
+					Steps.Ok,
+					f =>
+					{
+						Ui.Get<TextBox>(f, "widthEdit").Text = "1200";
+						Ui.Get<TextBox>(f, "heightEdit").Text = "800";
+						Ui.Get<RadioButton>(f, "repeatPeriodRadio").Checked = true;
+						Ui.Get<TextBox>(f, "repeatPeriodEdit").Text = "5";
+						Ui.Get<ComboBox>(f, "defaultCategoryComboBox").SelectedValue = 3;
+						Ui.Get<TextBox>(f, "emailEdit").Text = "en@example.com";
+						Steps.Ok(f);
+					});
+				Assert.Equal(new[] { Cobra.Base.CMessageBox.MsgErrNotNull }, seen);
+				var onDisk = new SettingParamDataSet();
+				onDisk.ReadXml(Path.Combine(dir, "Settings.xml"));
+				var r = onDisk.Settings.Rows.Cast<SettingParamDataSet.SettingsRow>().Single();
+				Assert.Equal(new object[] { 1200, 800, false, 5, 3, "en@example.com" },
+					new object[] { r.CalendarWidth, r.CalendarHeight, r.IsRepeatDate, r.RepeatPeriod, r.DefaultCategory, r.EmailAddress });
+				var reloaded = Ui.Get<SettingParamDataSet.SettingsRow>(form, "settingRow");
+				Assert.Equal(new object[] { 1200, 5, "en@example.com" }, new object[] { reloaded.CalendarWidth, reloaded.RepeatPeriod, reloaded.EmailAddress });
+			}
+			finally { Ui.Close(form); }
+		}
+
+		[Fact]
+		public void CategoryFormAddsEditsDeletesWithColourAndTheListFollows()
+		{
+			string dir = Ui.NewDataFolder();
+			XCalendar form = Ui.StartMainWindow();
+			Form dialog = null;
+			try
+			{
+				var seen = Steps.Drive(() => Ui.Click(form, "categoryBtn"),
+					f => { dialog = f; Tool(f, 0); Steps.Ok(f); },                     // a new row without a name
+					Steps.Ok,
+					f =>
+					{
+						int added = Grid(f).CurrentRow.Index;
+						Cell(f, added, "nameColumn", "Projekt");
+						Ui.Call(f, "Grid_CellClick", Grid(f), new DataGridViewCellEventArgs(Ui.Get<DataGridViewColumn>(f, "colorColumn").Index, added));
+					},
+					c =>
+					{
+						Ui.Get<ColorDialog>(dialog, "colorDialog").Color = Color.FromArgb(255, 10, 120, 200);
+						All(c).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+					},
+					Steps.Ok);
+				Assert.Equal(new[] { Cobra.Base.CMessageBox.MsgErrNotNull }, seen);
+			}
+			catch (Exception) { Ui.Close(form); throw; }
+			try
+			{
+				var saved = DataManager.LoadCategory(new CategoryFormDataSet());
+				Assert.Equal(Color.FromArgb(255, 10, 120, 200).ToArgb(), saved.LorlaliaCategory.Single(c => c.Name == "Projekt").Color);
+
+				Steps.Drive(() => Ui.Click(form, "categoryBtn"), f =>
+				{
+					Cell(f, RowOf(f, "nameColumn", "Egyéb"), "nameColumn", "Egyéb teendő");
+					Grid(f).CurrentCell = Grid(f).Rows[RowOf(f, "nameColumn", "Értekezlet")].Cells[0];
+					Tool(f, 1);
+					Steps.Ok(f);
+				});
+				saved = DataManager.LoadCategory(new CategoryFormDataSet());
+				Assert.Equal(new[] { "Egyéb teendő", "Munkaszüneti napok", "Projekt", "Tárgyalás" }, saved.LorlaliaCategory.Select(c => c.Name).OrderBy(n => n));
+				var browser = Ui.Get<DataGridView>(form, "Browser");
+				Assert.Equal(saved.LorlaliaCategory.Select(c => c.Name).OrderBy(n => n),
+					browser.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nameColumn"].Value.ToString()).OrderBy(n => n));
+				var projekt = browser.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["nameColumn"].Value.ToString() == "Projekt");
+				Assert.Equal(Color.FromArgb(255, 10, 120, 200).ToArgb(), projekt.Cells["colorColumn"].Style.BackColor.ToArgb());
+			}
+			finally { Ui.Close(form); }
+		}
+
+		[Fact]
+		public void ContactListFormAddsEditsDeletesContacts()
+		{
+			Ui.NewDataFolder();
+			var ds = new ContactListDataSet();
+			foreach (string n in new[] { "Kiss Anna", "Nagy Béla" })
+			{
+				var r = ds.Contact.NewRow();
+				r["Name"] = n; r["Phone"] = "1";
+				ds.Contact.Rows.Add(r);
+			}
+			DataManager.SaveContact(ds);
+			XCalendar form = Ui.StartMainWindow();
+			try
+			{
+				Steps.Drive(() => Ui.Click(form, "contactListBtn"), f =>
+				{
+					Cell(f, RowOf(f, "nameColumn", "Kiss Anna"), "phoneColumn", "+36 1 234 5678");
+					Grid(f).CurrentCell = Grid(f).Rows[RowOf(f, "nameColumn", "Nagy Béla")].Cells[0];
+					Tool(f, 1);
+					Tool(f, 0);
+					DataRow added = Current(f);
+					Cell(f, added, "nameColumn", "Szabó Cecília");
+					Cell(f, added, "emailColumn", "cecilia@example.com");
+					Steps.Ok(f);
+				});
+			}
+			finally { Ui.Close(form); }
+			var saved = DataManager.LoadContact(new ContactListDataSet()).Contact.Rows.Cast<DataRow>().OrderBy(r => r["Name"]).ToList();
+			Assert.Equal(new[] { "Kiss Anna|+36 1 234 5678|", "Szabó Cecília||cecilia@example.com" },
+				saved.Select(r => r["Name"] + "|" + r["Phone"] + "|" + r["Email"]));
+		}
+
+		[Fact]
+		public void FamilyCelebrationFormSavesRowsWithIdent()
+		{
+			string dir = Ui.NewDataFolder();
+			XCalendar form = Ui.StartMainWindow();
+			try
+			{
+				Steps.Drive(() => Ui.Click(form, "familiCelebrationBtn"), f =>
+				{
+					Tool(f, 0);
+					DataRow a = Current(f);
+					Cell(f, a, "monthColumn", 5);
+					Cell(f, a, "dayColumn", 12);
+					Cell(f, a, "nameColumn", "Anya születésnapja");
+					Tool(f, 0);
+					DataRow b = Current(f);
+					Cell(f, b, "monthColumn", 11);
+					Cell(f, b, "dayColumn", 3);
+					Cell(f, b, "nameColumn", "Házassági évforduló");
+					Steps.Ok(f);
+				});
+			}
+			finally { Ui.Close(form); }
+			var rows = DataManager.LoadFamiliCelebration(new FamilyCelebrationDataSet()).FamilyCelebration.OrderBy(r => r.Month).ToList();
+			Assert.Equal(new[] { "5.12 Anya születésnapja", "11.3 Házassági évforduló" }, rows.Select(r => r.Month + "." + r.Day + " " + r.Name));
+			Assert.All(rows, r => Assert.NotEqual(Guid.Empty, r.Ident));
+			Assert.Equal(2, rows.Select(r => r.Ident).Distinct().Count());
+		}
+
+		[Fact]
+		public void DataPathDialogNumbersRowsRefusesASecondPathInTrialAndMakesTheChosenCurrent()
+		{
+			string dir = Ui.NewDataFolder();
+			string other = Directory.CreateDirectory(Path.Combine(dir, "iroda")).FullName;
+			XCalendar form = Ui.StartMainWindow(); // first start: DataPath.xml with the "Lokális" row (Id 0)
+			int rowsAfterAdd = 0;
+			try
+			{
+				var seen = Steps.Drive(() => Ui.Call(form, "relatedDataLinkLabel_LinkClicked", null, null),
+					f =>
+					{
+						Tool(f, 0);
+						rowsAfterAdd = Grid(f).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+						DataRow added = Current(f);
+						Cell(f, added, "nameColumn", "Második");
+						Cell(f, added, "databasePathColumn", other);
+						Steps.Ok(f);
+					},
+					Steps.Ok,
+					f =>
+					{
+						Tool(f, 1); // the added row goes
+						int local = RowOf(f, "nameColumn", "Lokális");
+						Cell(f, local, "nameColumn", "Iroda");
+						Cell(f, local, "databasePathColumn", other);
+						Steps.Ok(f);
+					});
+				Assert.Equal(2, rowsAfterAdd); // "Új sor" adds one row
+				Assert.Equal(new[] { "Több felhasználó (adatbázis) kezeléséhez licenc szükséges!" }, seen);
+				Assert.Equal(other, DataManager.CurrentDataPath);
+				Assert.Equal("Iroda", Ui.Get<Label>(form, "relatedNameLabel").Text);
+				Assert.True(File.Exists(Path.Combine(other, "Settings.xml"))); // the main window reloaded from there
+			}
+			finally { Ui.Close(form); }
+			var paths = new DataManagerDataSet();
+			paths.ReadXml(Path.Combine(dir, "DataPath.xml"));
+			Assert.Equal(new[] { "1 Iroda " + other }, paths.DataPath.Select(r => r.Id + " " + r.Name + " " + r.DatabasePath));
+		}
+
+		[Fact]
+		public void RestoreBrowserListsTheBackupSetsNewestFirstAndHandsBackTheChosenOne()
+		{
+			string dir = Ui.NewDataFolder();
+			string[] kinds = { "Calendar", "Category", "Settings", "Contact", "FamilyCelebration" };
+			var stamps = new[] { new DateTime(2024, 5, 2, 10, 0, 0), new DateTime(2024, 5, 3, 10, 0, 0), new DateTime(2024, 5, 1, 10, 0, 0) };
+			foreach (DateTime t in stamps)
+				foreach (string k in kinds)
+				{
+					string f = Path.Combine(dir, k + "_" + t.ToString("yyyyMMddHHmm") + ".xml");
+					File.WriteAllText(f, "<x/>");
+					File.SetLastWriteTime(f, t);
+				}
+			var browser = new SelectSavedFilesBrowser(dir);
+			DataGridView grid = null;
+			Steps.Drive(() => browser.ShowDialog(), f =>
+			{
+				grid = Ui.Get<DataGridView>(f, "Browser");
+				grid.CurrentCell = grid.Rows[1].Cells[Ui.Get<DataGridViewColumn>(f, "calendarColumn").Index];
+				Ui.Get<Button>(f, "OkBtn").PerformClick();
+			});
+			Assert.Equal(DialogResult.OK, browser.DialogResult);
+			var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => Path.GetFileName((string)c.Value)).ToArray()).ToList();
+			var expected = stamps.OrderByDescending(t => t).Select(t => kinds.Select(k => k + "_" + t.ToString("yyyyMMddHHmm") + ".xml").ToArray()).ToList();
+			Assert.Equal(expected, rows);
+			Assert.Equal(expected[1], new[] { browser.Calendar, browser.Category, browser.Setting, browser.Contact, browser.FamilyCelebration }.Select(Path.GetFileName).ToArray());
+		}
+	}
+}
