@@ -534,9 +534,9 @@ namespace CalendarTray
         /// </summary>
         public static bool FirstStart()
         {
-            // Only the file's presence is checked: true means DataPath.xml is not beside the
-            // executable.
-            return (File.Exists(unBuiltInPath + "\\DataPath.xml") == false);
+            // Only the file's presence is checked: true means DataPath.xml is not in the current
+            // data folder (beside the executable, or the user's folder in built-in mode).
+            return (File.Exists(CurrentDataPath + "\\DataPath.xml") == false);
         }
         #endregion
     }

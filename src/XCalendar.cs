@@ -907,7 +907,7 @@ namespace CalendarTray
 				DateTime dt = itemStartDate.AddDays(incType);
 				if (settingRow.IsRepeatDate)
 				{
-					while (dt <= yearEnd)
+					while (dt.Date <= yearEnd)
 					{
 						MakeCalendarRow(row, dt, row.EndDateTime.AddDays(incType));
 						incType += pType;
@@ -924,6 +924,7 @@ namespace CalendarTray
 					}
 				}
 				
+				CalendarSave();
 				RefillCalendarItems();
                 CMessageBox.Success();
 			}
@@ -1529,6 +1530,7 @@ namespace CalendarTray
 				else
 				{
 					ExecuteBackup();
+					forcedClosing = true;
 					Application.Exit();
 				}
 			}

@@ -9,13 +9,12 @@ using System.Windows.Forms;
 namespace Cobra.Custom
 {
 	/// <summary>
-	/// Editable grid. Bound to a BindingSource over a DataTable, stepping onto the new-row line adds
-	/// a real row to the table (Mono's own new-row handling loses rows and typed values there).
+	/// Editable grid. Bound to a BindingSource over a DataTable, typing into the new-row line adds a
+	/// real row to the table; Mono's own pending new row (AddNew) is never made, as Mono commits it
+	/// empty whenever the current row moves.
 	/// </summary>
 	public class CDataGrid : DataGridView
 	{
-		private bool adding;
-
 		public CDataGrid()
 		{
 			AllowUserToAddRows = true;
@@ -27,20 +26,35 @@ namespace Cobra.Custom
 		{
 			// Only the user's own steps (the grid has the focus or was clicked), not the grid's
 			// moves while it fills itself from the list.
-			bool user = !adding && (ContainsFocus || throughMouseClick);
+			bool user = ContainsFocus || throughMouseClick;
 			// Mono's DataGridView does not raise RowValidating when the current row changes.
 			if (user && rowIndex != CurrentCellAddress.Y && !ValidateCurrentRow())
 				return false;
-			BindingSource bs = DataSource as BindingSource;
-			if (user && bs != null && AllowUserToAddRows && rowIndex == NewRowIndex && rowIndex == bs.Count)
-			{
-				int index;
-				try { index = AddBoundRow(this); }
-				catch (Exception) { return false; } // the table refuses an empty row
-				if (index >= 0) rowIndex = index;
-			}
 			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress,
 				validateCurrentCell, throughMouseClick);
+		}
+
+		protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+		{
+			// Typing into the new-row line first adds a real row to the table and edits that.
+			if (e.RowIndex == NewRowIndex && DataSource is BindingSource)
+			{
+				e.Cancel = true;
+				int index;
+				try { index = AddBoundRow(this); }
+				catch (Exception) { return; } // the table refuses an empty row
+				if (index < 0) return;
+				CurrentCell = Rows[index].Cells[e.ColumnIndex];
+				BeginEdit(true);
+				return;
+			}
+			base.OnCellBeginEdit(e);
+		}
+
+		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+		{
+			// Bound: no AddNew for merely stepping onto the new-row line (see OnCellBeginEdit).
+			if (DataSource == null) base.OnUserAddedRow(e);
 		}
 
 		protected override void OnValidating(CancelEventArgs e)
@@ -69,23 +83,8 @@ namespace Cobra.Custom
 			BindingSource bs = grid.DataSource as BindingSource;
 			DataView view = bs == null ? null : bs.List as DataView;
 			if (view == null) return -1;
-			CDataGrid cgrid = grid as CDataGrid;
-			bool addRows = grid.AllowUserToAddRows;
 			DataRow row = view.Table.NewRow();
-			try
-			{
-				// The new-row line is off meanwhile: with it, Mono's DataGridView loses track of a
-				// row added to the list.
-				if (cgrid != null) cgrid.adding = true;
-				bs.EndEdit();
-				grid.AllowUserToAddRows = false;
-				view.Table.Rows.Add(row);
-			}
-			finally
-			{
-				grid.AllowUserToAddRows = addRows;
-				if (cgrid != null) cgrid.adding = false;
-			}
+			view.Table.Rows.Add(row);
 			for (int i = 0; i < bs.Count; i++)
 				if (((DataRowView)bs[i]).Row == row) return i;
 			return -1;
