@@ -37,11 +37,9 @@ namespace CalendarTray
         #region Private Methods
         private void Dialog_Load(object sender, EventArgs e)
         {
-            // The month combo column gets its list before the rows are loaded, so each Month value
-            // can be shown as its display name.
-            monthColumn.DataSource = CalendarEnums.Months.Names;
-            monthColumn.ValueMember = CalendarEnums.Months.ValueMember;
-            monthColumn.DisplayMember = CalendarEnums.Months.DisplayMember;
+            // The month combo column gets the month numbers before the rows are loaded, so each
+            // Month value can be shown and picked.
+            for (int month = 1; month <= 12; month++) monthColumn.Items.Add(month);
             // LoadFamiliCelebration clears and refills this same instance, so the binding source
             // stays attached to it.
             familyCelebrationDataSet = DataManager.LoadFamiliCelebration(familyCelebrationDataSet);

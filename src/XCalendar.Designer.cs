@@ -1113,7 +1113,7 @@ namespace CalendarTray
             // 
             // ItemTextBox
             // 
-            this.ItemTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.lorlaliaCalendarBindingSource, "Note", true));
+            this.ItemTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.lorlaliaCalendarBindingSource, "Note", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.ItemTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ItemTextBox.Enabled = false;
             this.ItemTextBox.Location = new System.Drawing.Point(57, 6);

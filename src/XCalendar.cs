@@ -583,7 +583,6 @@ namespace CalendarTray
 				toolStripSeparator102.Enabled = false;
 				toolStripSeparator103.Enabled = false;
 				otherColorTagToolStripMenuItem.Enabled = false;
-				contactListBtn.Enabled = false;
 				patternToolStripMenuItem.Enabled = false;
 				emailSendingToolStripMenuItem.Enabled = false;
 				repeatItemMenu.Enabled = false;

@@ -25,10 +25,20 @@ namespace CalendarTray.Tests
 		/// <summary>Types a value into the cell of the grid row showing the data row (a sorted grid moves rows as they change).</summary>
 		static void Cell(Form f, DataRow row, string column, object value)
 		{
+			At(f, row, column).Value = value;
+		}
+		static DataGridViewCell At(Form f, DataRow row, string column)
+		{
 			DataGridView g = Grid(f);
 			DataGridViewRow gr = g.Rows.Cast<DataGridViewRow>().First(r => r.DataBoundItem != null && ((DataRowView)r.DataBoundItem).Row == row);
-			g.CurrentCell = gr.Cells[Ui.Get<DataGridViewColumn>(f, column).Index];
-			g.CurrentCell.Value = value;
+			return g.CurrentCell = gr.Cells[Ui.Get<DataGridViewColumn>(f, column).Index];
+		}
+		/// <summary>Picks the item of a combo cell in its drop-down, as a user does; moving to another cell commits it.</summary>
+		static void Pick(Form f, DataRow row, string column, int item)
+		{
+			At(f, row, column);
+			Grid(f).BeginEdit(true);
+			((ComboBox)Grid(f).EditingControl).SelectedIndex = item;
 		}
 		static void Cell(Form f, int row, string column, object value) { Cell(f, Current(f, row), column, value); }
 		static DataRow Current(Form f, int? index = null)
@@ -137,6 +147,10 @@ namespace CalendarTray.Tests
 			XCalendar form = Ui.StartMainWindow();
 			try
 			{
+				ContextMenuStrip menu = Ui.Get<ContextMenuStrip>(form, "contextMenuStrip");
+				menu.Show(Drive.Cal(form), new Point(100, 100)); // a right click on an empty slot leaves the contact list on
+				Ui.Pump();
+				menu.Close();
 				Steps.Drive(() => Ui.Click(form, "contactListBtn"), f =>
 				{
 					Cell(f, RowOf(f, "nameColumn", "Kiss Anna"), "phoneColumn", "+36 1 234 5678");
@@ -156,24 +170,22 @@ namespace CalendarTray.Tests
 		}
 
 		[Fact]
-		public void FamilyCelebrationFormSavesRowsWithIdent()
+		public void FamilyCelebrationFormSavesPickedMonthsWithIdentAndKeepsEachRowInPlace()
 		{
 			string dir = Ui.NewDataFolder();
+			var stored = new FamilyCelebrationDataSet();
+			stored.FamilyCelebration.Rows.Add(5, 12, "Anya születésnapja", Guid.NewGuid());
+			DataManager.SaveFamiliCelebration(stored);
 			XCalendar form = Ui.StartMainWindow();
 			try
 			{
 				Steps.Drive(() => Ui.Click(form, "familiCelebrationBtn"), f =>
 				{
 					Tool(f, 0);
-					DataRow a = Current(f);
-					Cell(f, a, "monthColumn", 5);
-					Cell(f, a, "dayColumn", 12);
-					Cell(f, a, "nameColumn", "Anya születésnapja");
-					Tool(f, 0);
-					DataRow b = Current(f);
-					Cell(f, b, "monthColumn", 11);
-					Cell(f, b, "dayColumn", 3);
-					Cell(f, b, "nameColumn", "Házassági évforduló");
+					DataRow added = Current(f);
+					Pick(f, added, "monthColumn", 10); // November: after the stored row, which keeps its month
+					Cell(f, added, "dayColumn", 3);
+					Cell(f, added, "nameColumn", "Házassági évforduló");
 					Steps.Ok(f);
 				});
 			}

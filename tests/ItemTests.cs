@@ -81,6 +81,29 @@ namespace CalendarTray.Tests
 		}
 
 		[Fact]
+		public void NoAtClosingLeavesEveryNoteAsItWas()
+		{
+			Ui.NewDataFolder();
+			Drive.AddItem(Monday.AddHours(9), 1, "Első");
+			Drive.AddItem(Monday.AddDays(1).AddHours(9), 1, "Második");
+			XCalendar form = Ui.StartMainWindow();
+			try
+			{
+				Calendar calendar = Drive.Cal(form);
+				Point p = Drive.PointOf(calendar, Drive.Shown(form, "Második"));
+				Drive.Mouse(calendar, "OnMouseDown", p);
+				Drive.Mouse(calendar, "OnMouseUp", p);
+				Ui.Call(calendar, "OnClick", EventArgs.Empty);
+				Ui.Answer(() => { form.Close(); Ui.Pump(); }, DialogResult.No);
+				calendar.SetSelection(Monday.AddDays(2).AddHours(9), Monday.AddDays(2).AddHours(10));
+				Ui.Click(form, "newItem1HoursBtn");
+				Drive.EndEdit(calendar, "Harmadik");
+				Assert.Equal(new[] { "Első", "Második", "Harmadik" }, Drive.Stored().OrderBy(r => r.StartDateTime).Select(r => r.Note));
+			}
+			finally { Ui.Close(form); }
+		}
+
+		[Fact]
 		public void DeleteFromTheContextMenuAsksFirst()
 		{
 			Ui.NewDataFolder();

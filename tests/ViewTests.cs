@@ -32,13 +32,14 @@ namespace CalendarTray.Tests
 		}
 
 		[Fact]
-		public void SearchFindsTheNextAndThePreviousMatchAndMovesTheViewThere()
+		public void SearchNextVisitsEachMatchInTurnAndPreviousWalksBack()
 		{
 			Ui.NewDataFolder();
 			DateTime from = Monday.AddDays(14);
 			Drive.AddItem(from.AddDays(-10).AddHours(9), 1, "Korábbi Alfa");
 			Drive.AddItem(from.AddDays(-5).AddHours(9), 1, "Béta");
 			Drive.AddItem(from.AddDays(9).AddHours(9), 1, "Gamma projekt");
+			Drive.AddItem(from.AddDays(9).AddHours(14), 1, "Alfa délután");
 			Drive.AddItem(from.AddDays(20).AddHours(9), 1, "Alfa megint");
 			XCalendar form = Ui.StartMainWindow();
 			try
@@ -47,17 +48,23 @@ namespace CalendarTray.Tests
 				DateEdit fromDate = Ui.Get<DateEdit>(form, "fromDateEdit");
 				fromDate.Value = from;
 				Calendar calendar = Drive.Cal(form);
+				DateTime[] found = { from.AddDays(9).AddHours(9), from.AddDays(9).AddHours(14), from.AddDays(20).AddHours(9) };
+				foreach (DateTime start in found)
+				{
+					Ui.Click(form, "searchNextBtn");
+					Assert.Equal(start, fromDate.Value);
+					Assert.Equal(start.Date, calendar.ViewStart);
+					Assert.Equal(start.Date.AddDays(6), calendar.ViewEnd);
+					Assert.Equal(start.Date, Ui.Get<MonthView>(form, "monthView").ViewStart);
+				}
+				Assert.Contains(calendar.Items, i => i.Text == "Alfa megint");
 
-				Ui.Click(form, "searchNextBtn");
-				Assert.Equal(from.AddDays(9), calendar.ViewStart);
-				Assert.Equal(from.AddDays(15), calendar.ViewEnd);
-				Assert.Equal(from.AddDays(9), Ui.Get<MonthView>(form, "monthView").ViewStart);
-				Assert.Equal(from.AddDays(9), fromDate.Value);
-				Assert.Contains(calendar.Items, i => i.Text == "Gamma projekt");
-
-				fromDate.Value = from;
-				Ui.Click(form, "searchBackBtn");
-				Assert.Equal(from.AddDays(-10), calendar.ViewStart);
+				foreach (DateTime start in new[] { found[1], found[0], from.AddDays(-10).AddHours(9) })
+				{
+					Ui.Click(form, "searchBackBtn");
+					Assert.Equal(start, fromDate.Value);
+					Assert.Equal(start.Date, calendar.ViewStart);
+				}
 				Assert.Contains(calendar.Items, i => i.Text == "Korábbi Alfa");
 
 				var seen = Ui.Answer(() => Ui.Click(form, "searchBackBtn"), DialogResult.OK);

@@ -67,24 +67,35 @@ namespace Cobra.Custom
 		}
 	}
 
-	/// <summary>Value is a DateTime parsed from the text (shown as yyyy.MM.dd), or null.</summary>
+	/// <summary>
+	/// Value is a DateTime parsed from the text (shown as yyyy.MM.dd), or null. A DateTime the program set
+	/// is given back whole, time included, while the text still shows it.
+	/// </summary>
 	public class DateEdit : EditBase
 	{
 		private static readonly string[] Formats = { "yyyy.MM.dd", "yyyy.MM.dd.", "yyyy. MM. dd.", "yyyy-MM-dd", "yyyyMMdd" };
+		private DateTime? setValue;
 
 		public override object Value
 		{
 			get
 			{
 				string s = Text.Trim();
+				if (setValue != null && s == Show(setValue.Value)) return setValue.Value;
 				DateTime d;
 				if (DateTime.TryParseExact(s, Formats, CultureInfo.InvariantCulture, DateTimeStyles.None, out d)
 					|| DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
 					return d;
 				return null;
 			}
-			set { Text = value is DateTime ? ((DateTime)value).ToString("yyyy.MM.dd", CultureInfo.InvariantCulture) : string.Empty; }
+			set
+			{
+				setValue = value as DateTime?;
+				Text = setValue != null ? Show(setValue.Value) : string.Empty;
+			}
 		}
+
+		private static string Show(DateTime d) { return d.ToString("yyyy.MM.dd", CultureInfo.InvariantCulture); }
 
 		internal override bool IsEmpty { get { return Value == null; } }
 

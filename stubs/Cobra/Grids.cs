@@ -64,6 +64,25 @@ namespace Cobra.Custom
 			base.OnValidating(e);
 		}
 
+		/// <summary>
+		/// Sorts the rows by the column once. Bound to a BindingSource over a DataTable, the table's rows
+		/// are put in that order, so rows added or changed later keep their place until the next sort
+		/// (under a live sort Mono's grid writes an edit into the row that moves into its place as well).
+		/// </summary>
+		public new void Sort(DataGridViewColumn column, ListSortDirection direction)
+		{
+			BindingSource bs = DataSource as BindingSource;
+			DataView view = bs == null ? null : bs.List as DataView;
+			if (view == null) { base.Sort(column, direction); return; }
+			DataTable table = view.Table;
+			bool accepted = table.GetChanges() == null;
+			string order = column.DataPropertyName + (direction == ListSortDirection.Ascending ? " ASC" : " DESC");
+			object[][] rows = Array.ConvertAll(table.Select(string.Empty, order), r => r.ItemArray);
+			table.Rows.Clear();
+			foreach (object[] values in rows) table.Rows.Add(values);
+			if (accepted) table.AcceptChanges();
+		}
+
 		/// <summary>Raises RowValidating for the current row; false when a handler cancels.</summary>
 		internal bool ValidateCurrentRow()
 		{
