@@ -23,13 +23,12 @@ namespace CalendarTray
                 MonthColumn = AddColumn("Month", typeof(int));
                 DayColumn = AddColumn("Day", typeof(int));
                 NameColumn = AddColumn("Name", typeof(string));
-                IdentColumn = AddColumn("Ident", typeof(Guid));
+                AddColumn("Ident", typeof(Guid));
             }
 
             public DataColumn MonthColumn { get; }
             public DataColumn DayColumn { get; }
             public DataColumn NameColumn { get; }
-            public DataColumn IdentColumn { get; }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new FamilyCelebrationRow(builder); }
         }
@@ -42,7 +41,6 @@ namespace CalendarTray
             public int Month { get => Get<int>(Tbl.MonthColumn); set => this[Tbl.MonthColumn] = value; }
             public int Day { get => Get<int>(Tbl.DayColumn); set => this[Tbl.DayColumn] = value; }
             public string Name { get => Get<string>(Tbl.NameColumn); set => this[Tbl.NameColumn] = value; }
-            public Guid Ident { get => Get<Guid>(Tbl.IdentColumn); set => this[Tbl.IdentColumn] = value; }
         }
     }
 }

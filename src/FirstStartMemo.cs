@@ -5,8 +5,7 @@ using System.Windows.Forms;
 namespace CalendarTray
 {
     /// <summary>
-    /// Note shown once, at the first start in built-in mode: where the data is kept and that it is
-    /// backed up on closing.
+    /// Note shown once, at the first start in built-in mode: where the data is kept.
     /// </summary>
     public class FirstStartMemo : Form
     {
@@ -22,9 +21,7 @@ namespace CalendarTray
             InitializeComponent();
             memoLabel.Text = "Üdvözöljük a naptár első indításakor!\r\n\r\n"
                 + "A naptár adatai (bejegyzések, kategóriák, címtár, beállítások) a felhasználói mappájában, "
-                + "a " + DataManager.CurrentDataPath + " mappában tárolódnak.\r\n\r\n"
-                + "A naptár ablak bezárásakor a program az adatokról biztonsági mentést készít "
-                + "a beállított mentési mappába.";
+                + "a " + DataManager.CurrentDataPath + " mappában tárolódnak.";
         }
         #endregion
 

@@ -21,7 +21,6 @@ namespace CalendarTray
         private Cobra.Custom.IntegerEdit heightEdit;
         private Button currentSizeBtn;
         private CheckBox checkNewVersionCheckBox;
-        private CheckBox reklamHideCheckBox;
         private GroupBox repeatGroupBox;
         private RadioButton repeatDateRadio;
         private RadioButton repeatPeriodRadio;
@@ -80,7 +79,6 @@ namespace CalendarTray
             if (!settingsRow.IsNull("CalendarWidth")) widthEdit.Value = settingsRow.CalendarWidth;
             if (!settingsRow.IsNull("CalendarHeight")) heightEdit.Value = settingsRow.CalendarHeight;
             if (!settingsRow.IsNull("IsCheckNewVersion")) checkNewVersionCheckBox.Checked = settingsRow.IsCheckNewVersion;
-            if (!settingsRow.IsNull("IsReklamHide")) reklamHideCheckBox.Checked = settingsRow.IsReklamHide;
             repeatDateRadio.Checked = settingsRow.IsNull("IsRepeatDate") || settingsRow.IsRepeatDate;
             repeatPeriodRadio.Checked = !repeatDateRadio.Checked;
             if (!settingsRow.IsNull("RepeatPeriod")) repeatPeriodEdit.Value = settingsRow.RepeatPeriod;
@@ -127,7 +125,6 @@ namespace CalendarTray
             settingsRow.CalendarWidth = (int)widthEdit.Value;
             settingsRow.CalendarHeight = (int)heightEdit.Value;
             settingsRow.IsCheckNewVersion = checkNewVersionCheckBox.Checked;
-            settingsRow.IsReklamHide = reklamHideCheckBox.Checked;
             settingsRow.IsRepeatDate = repeatDateRadio.Checked;
             settingsRow.RepeatPeriod = (int)repeatPeriodEdit.Value;
             if (defaultCategoryComboBox.SelectedValue != null)
@@ -177,7 +174,6 @@ namespace CalendarTray
             this.heightEdit = new Cobra.Custom.IntegerEdit();
             this.currentSizeBtn = new System.Windows.Forms.Button();
             this.checkNewVersionCheckBox = new System.Windows.Forms.CheckBox();
-            this.reklamHideCheckBox = new System.Windows.Forms.CheckBox();
             this.repeatGroupBox = new System.Windows.Forms.GroupBox();
             this.repeatDateRadio = new System.Windows.Forms.RadioButton();
             this.repeatPeriodRadio = new System.Windows.Forms.RadioButton();
@@ -203,7 +199,6 @@ namespace CalendarTray
             // 
             this.DataPanel.Controls.Add(this.sizeGroupBox);
             this.DataPanel.Controls.Add(this.checkNewVersionCheckBox);
-            this.DataPanel.Controls.Add(this.reklamHideCheckBox);
             this.DataPanel.Controls.Add(this.repeatGroupBox);
             this.DataPanel.Controls.Add(this.defaultCategoryLabel);
             this.DataPanel.Controls.Add(this.defaultCategoryComboBox);
@@ -272,14 +267,6 @@ namespace CalendarTray
             this.checkNewVersionCheckBox.Name = "checkNewVersionCheckBox";
             this.checkNewVersionCheckBox.TabIndex = 1;
             this.checkNewVersionCheckBox.Text = "Új verzió keresése induláskor";
-            // 
-            // reklamHideCheckBox
-            // 
-            this.reklamHideCheckBox.AutoSize = true;
-            this.reklamHideCheckBox.Location = new System.Drawing.Point(22, 116);
-            this.reklamHideCheckBox.Name = "reklamHideCheckBox";
-            this.reklamHideCheckBox.TabIndex = 2;
-            this.reklamHideCheckBox.Text = "Reklám elrejtése";
             // 
             // repeatGroupBox
             // 

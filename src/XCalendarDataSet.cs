@@ -114,7 +114,7 @@ namespace CalendarTray
                 BackGroundColorColumn = AddColumn("BackGroundColor", typeof(int));
                 IdColumn = AddColumn("Id", typeof(int));
                 IsPatternColumn = AddColumn("IsPattern", typeof(bool));
-                ColorColumn = AddColumn("Color", typeof(string));
+                AddColumn("Color", typeof(string));
                 PrimaryKey = new[] { BackGroundColorColumn };
             }
 
@@ -122,7 +122,6 @@ namespace CalendarTray
             public DataColumn BackGroundColorColumn { get; }
             public DataColumn IdColumn { get; }
             public DataColumn IsPatternColumn { get; }
-            public DataColumn ColorColumn { get; }
 
             public BrowserTableRow NewBrowserTableRow() { return (BrowserTableRow)NewRow(); }
             public void AddBrowserTableRow(BrowserTableRow row) { Rows.Add(row); }
@@ -139,7 +138,6 @@ namespace CalendarTray
             public int BackGroundColor { get => Get<int>(Tbl.BackGroundColorColumn); set => this[Tbl.BackGroundColorColumn] = value; }
             public int Id { get => Get<int>(Tbl.IdColumn); set => this[Tbl.IdColumn] = value; }
             public bool IsPattern { get => Get<bool>(Tbl.IsPatternColumn); set => this[Tbl.IsPatternColumn] = value; }
-            public string Color { get => Get<string>(Tbl.ColorColumn); set => this[Tbl.ColorColumn] = value; }
         }
     }
 }

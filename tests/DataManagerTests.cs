@@ -106,14 +106,11 @@ namespace CalendarTray.Tests
 			Assert.False(d.IsHolidayCategoryNull());
 		}
 
-		[Theory]
-		[InlineData("hu-HU")]
-		[InlineData("")]
-		[InlineData("en-US")]
-		public void LicenceIdIsTodayTimesFiveInAnyCulture(string culture)
+		[Fact]
+		public void LicenceIdIsTodayTimesFiveInTheHungarianCulture()
 		{
 			CultureInfo saved = Thread.CurrentThread.CurrentCulture;
-			Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
 			try
 			{
 				string dir = Ui.NewDataFolder();

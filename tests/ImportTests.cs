@@ -19,7 +19,7 @@ namespace CalendarTray.Tests
 			foreach (var c in new[] { Tuple.Create(3, 8, "Anya születésnapja"), Tuple.Create(11, 25, "Házassági évforduló") })
 			{
 				var row = (FamilyCelebrationDataSet.FamilyCelebrationRow)family.FamilyCelebration.NewRow();
-				row.Month = c.Item1; row.Day = c.Item2; row.Name = c.Item3; row.Ident = Guid.NewGuid();
+				row.Month = c.Item1; row.Day = c.Item2; row.Name = c.Item3; row["Ident"] = Guid.NewGuid();
 				family.FamilyCelebration.Rows.Add(row);
 			}
 			DataManager.SaveFamiliCelebration(family);

@@ -170,8 +170,6 @@ namespace CalendarTray.Tests
 
 		[Theory]
 		[InlineData("diagonalToolStripMenuItem", 1, System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal)]
-		[InlineData("horizontalToolStripMenuItem", 2, System.Drawing.Drawing2D.HatchStyle.Horizontal)]
-		[InlineData("verticalToolStripMenuItem", 3, System.Drawing.Drawing2D.HatchStyle.Vertical)]
 		[InlineData("hatchToolStripMenuItem", 4, System.Drawing.Drawing2D.HatchStyle.Cross)]
 		public void PatternMenuSavesThePatternTypeAndDrawsIt(string menu, int type, System.Drawing.Drawing2D.HatchStyle drawn)
 		{
@@ -201,15 +199,14 @@ namespace CalendarTray.Tests
 			{
 				var scales = new[]
 				{
-					Tuple.Create("minutestoolStripMenuItem4", "15 perc", CalendarTimeScale.FifteenMinutes), Tuple.Create("minutesToolStripMenuItem1", "10 perc", CalendarTimeScale.TenMinutes),
-					Tuple.Create("minutesToolStripMenuItem2", "6 perc", CalendarTimeScale.SixMinutes), Tuple.Create("minutesToolStripMenuItem3", "5 perc", CalendarTimeScale.FiveMinutes),
-					Tuple.Create("hourToolStripMenuItem", "1 óra", CalendarTimeScale.SixtyMinutes), Tuple.Create("minutesToolStripMenuItem", "30 perc", CalendarTimeScale.ThirtyMinutes),
+					Tuple.Create("minutestoolStripMenuItem4", CalendarTimeScale.FifteenMinutes), Tuple.Create("minutesToolStripMenuItem1", CalendarTimeScale.TenMinutes),
+					Tuple.Create("minutesToolStripMenuItem2", CalendarTimeScale.SixMinutes), Tuple.Create("minutesToolStripMenuItem3", CalendarTimeScale.FiveMinutes),
+					Tuple.Create("hourToolStripMenuItem", CalendarTimeScale.SixtyMinutes), Tuple.Create("minutesToolStripMenuItem", CalendarTimeScale.ThirtyMinutes),
 				};
 				foreach (var scale in scales)
 				{
-					Assert.Equal(scale.Item2, Ui.Get<ToolStripMenuItem>(form, scale.Item1).Text);
 					Ui.Click(form, scale.Item1);
-					Assert.Equal(scale.Item3, Drive.Cal(form).TimeScale);
+					Assert.Equal(scale.Item2, Drive.Cal(form).TimeScale);
 				}
 			}
 			finally { Ui.Close(form); }

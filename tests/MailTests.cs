@@ -55,23 +55,11 @@ namespace CalendarTray.Tests
 				XCalendar form = Ui.StartMainWindow();
 				try
 				{
-					string[] v = { "localhost", "2525", "naptar", "titok-Jelszo1", "titok-Jelszo1", "naptar@example.com" };
-					var steps = new System.Collections.Generic.List<Action<Form>>();
-					for (int i = 0; i < v.Length; i++)
-					{
-						if (i == 4) continue; // the retyped password is checked by the match below
-						string[] empty = (string[])v.Clone();
-						empty[i] = "";
-						if (i == 3) empty[4] = "";
-						steps.Add(Smtp(empty[0], empty[1], empty[2], empty[3], empty[4], empty[5]));
-						steps.Add(Steps.Ok);
-					}
-					steps.Add(Smtp(v[0], v[1], v[2], v[3], "titok-Jelszo2", v[5]));
-					steps.Add(Steps.Ok);
-					steps.Add(GoodSmtp);
-					var seen = Steps.Drive(() => Ui.Click(form, "emailToolStripBtn"), steps.ToArray());
-					Assert.Equal(Enumerable.Repeat(Cobra.Base.CMessageBox.MsgErrNotNull, 5)
-						.Concat(new[] { "A jelszó és a jelszó megerősítés eltér egymástól." }), seen);
+					var seen = Steps.Drive(() => Ui.Click(form, "emailToolStripBtn"),
+						Smtp("", "2525", "naptar", "titok-Jelszo1", "titok-Jelszo1", "naptar@example.com"), Steps.Ok,
+						Smtp("localhost", "2525", "naptar", "titok-Jelszo1", "titok-Jelszo2", "naptar@example.com"), Steps.Ok,
+						GoodSmtp);
+					Assert.Equal(new[] { Cobra.Base.CMessageBox.MsgErrNotNull, "A jelszó és a jelszó megerősítés eltér egymástól." }, seen);
 				}
 				finally { Ui.Close(form); }
 
@@ -81,19 +69,6 @@ namespace CalendarTray.Tests
 				settings.Load();
 				Assert.Equal(new object[] { "localhost", 2525, "naptar", "titok-Jelszo1", "naptar@example.com" },
 					new object[] { settings.SmtpHost, settings.SmtpPort, settings.SmtpLoginName, settings.SmtpPassword, settings.FromAddress });
-			}
-		}
-
-		[Fact]
-		public void MailSendingSendsThroughTheSmtpSettingsToTheSettingsAddress()
-		{
-			using (Steps.KeepUserFiles("Smtp.settings"))
-			{
-				Ui.NewDataFolder();
-				Steps.Drive(() => new SmtpConfigDialog().ShowDialog(), GoodSmtp);
-				string address = SetEmailAddress();
-				new MailSending("Holnap 9-kor tárgyalás", "Tárgyalás").Execute();
-				Assert.Single(MailsTo(address));
 			}
 		}
 

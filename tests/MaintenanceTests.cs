@@ -8,7 +8,7 @@ using Xunit;
 
 namespace CalendarTray.Tests
 {
-	/// <summary>Jobs 19, 20, 22, 23: backup and restore, the error log, the built-in mode, Google Calendar.</summary>
+	/// <summary>Jobs 19, 22, 23: backup and restore, the built-in mode, Google Calendar.</summary>
 	public class MaintenanceTests
 	{
 		static readonly DateTime Monday = DateTime.Today.AddDays(1 - (int)DateTime.Today.DayOfWeek);
@@ -45,8 +45,7 @@ namespace CalendarTray.Tests
 				Assert.True(form.Visible);
 				Assert.Equal(10, Directory.GetFiles(backup).Length);
 
-				// Mono raises FormClosing again from Application.Exit(): a second question is answered No so the test ends.
-				seen = Ui.Answer(() => { form.Close(); Ui.Pump(); }, DialogResult.Yes, DialogResult.No);
+				seen = Ui.Answer(() => { form.Close(); Ui.Pump(); }, DialogResult.Yes);
 				Assert.True(form.IsDisposed);
 				string[] calendars = Directory.GetFiles(backup, "Calendar_*.xml");
 				Assert.Equal(10, calendars.Length);
@@ -105,24 +104,6 @@ namespace CalendarTray.Tests
 		}
 
 		[Fact]
-		public void DeleteLogAsksThenDeletesTheErrorLog()
-		{
-			Ui.NewDataFolder();
-			XCalendar form = Ui.StartMainWindow();
-			try
-			{
-				ErrorLogManager.WriteErrorLog("Teszt bejegyzés");
-				Assert.True(File.Exists(CApplicationContext.LogFileName));
-				Ui.Answer(() => Ui.Click(form, "deleteLogToolStripBtn"), DialogResult.No);
-				Assert.True(File.Exists(CApplicationContext.LogFileName));
-				var seen = Ui.Answer(() => Ui.Click(form, "deleteLogToolStripBtn"), DialogResult.Yes, DialogResult.OK);
-				Assert.Equal(new[] { "Müvelet indulhat?", "Sikeres művelet" }, seen);
-				Assert.False(File.Exists(CApplicationContext.LogFileName));
-			}
-			finally { Ui.Close(form); }
-		}
-
-		[Fact]
 		public void BuiltInModeKeepsTheDataInTheUsersFolderAndAsksBeforeClosing()
 		{
 			string exeDir = Ui.NewDataFolder();
@@ -161,7 +142,7 @@ namespace CalendarTray.Tests
 
 		/// <summary>
 		/// The hidden menu item; the SMTP login is the Google account. Smtp.settings holds the password encrypted
-		/// with XCalendar's own pass phrase (SmtpConfigDialog uses another one, see the report).
+		/// with XCalendar's own pass phrase, not the one SmtpConfigDialog encrypts with.
 		/// </summary>
 		[Fact]
 		public void GoogleMenuAddsTheItemThroughCalendarHelper()

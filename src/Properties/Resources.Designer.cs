@@ -26,12 +26,6 @@ namespace CalendarTray.Properties
             }
         }
 
-        internal static CultureInfo Culture
-        {
-            get { return resourceCulture; }
-            set { resourceCulture = value; }
-        }
-
         internal static Bitmap BackColor => (Bitmap)ResourceManager.GetObject("BackColor", resourceCulture);
 
         internal static Bitmap buying_car => (Bitmap)ResourceManager.GetObject("buying_car", resourceCulture);
