@@ -90,10 +90,7 @@ namespace CalendarTray.Tests
 			try
 			{
 				Calendar calendar = Drive.Cal(form);
-				Point p = Drive.PointOf(calendar, Drive.Shown(form, "Második"));
-				Drive.Mouse(calendar, "OnMouseDown", p);
-				Drive.Mouse(calendar, "OnMouseUp", p);
-				Ui.Call(calendar, "OnClick", EventArgs.Empty);
+				Drive.ClickItem(form, "Második");
 				Ui.Answer(() => { form.Close(); Ui.Pump(); }, DialogResult.No);
 				calendar.SetSelection(Monday.AddDays(2).AddHours(9), Monday.AddDays(2).AddHours(10));
 				Ui.Click(form, "newItem1HoursBtn");
@@ -226,11 +223,7 @@ namespace CalendarTray.Tests
 			XCalendar form = Ui.StartMainWindow();
 			try
 			{
-				Calendar calendar = Drive.Cal(form);
-				Point p = Drive.PointOf(calendar, Drive.Shown(form, "Ismétlődő"));
-				Drive.Mouse(calendar, "OnMouseDown", p);
-				Drive.Mouse(calendar, "OnMouseUp", p);
-				Ui.Call(calendar, "OnClick", EventArgs.Empty);
+				Drive.ClickItem(form, "Ismétlődő");
 				var seen = Ui.Answer(() => Ui.Click(form, "dailyBtn"), DialogResult.Yes, DialogResult.OK);
 				Assert.Equal(new[] { "Naptárbejegyzés ismétlése indulhat?", "Sikeres művelet" }, seen);
 
@@ -315,6 +308,16 @@ namespace CalendarTray.Tests
 			try { method.Invoke(control, new object[] { e }); }
 			catch (TargetInvocationException ex) { throw ex.InnerException; }
 			Ui.Pump();
+		}
+
+		/// <summary>A left click on the item: press, release, then the click (ItemClick).</summary>
+		public static void ClickItem(XCalendar form, string text)
+		{
+			Calendar calendar = Cal(form);
+			Point p = PointOf(calendar, Shown(form, text));
+			Mouse(calendar, "OnMouseDown", p);
+			Mouse(calendar, "OnMouseUp", p);
+			Ui.Call(calendar, "OnClick", EventArgs.Empty);
 		}
 
 		/// <summary>Types the text into the calendar's open in-place editor and presses Enter.</summary>

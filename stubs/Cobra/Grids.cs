@@ -71,8 +71,7 @@ namespace Cobra.Custom
 		/// </summary>
 		public new void Sort(DataGridViewColumn column, ListSortDirection direction)
 		{
-			BindingSource bs = DataSource as BindingSource;
-			DataView view = bs == null ? null : bs.List as DataView;
+			DataView view = BoundView(this);
 			if (view == null) { base.Sort(column, direction); return; }
 			DataTable table = view.Table;
 			bool accepted = table.GetChanges() == null;
@@ -99,14 +98,20 @@ namespace Cobra.Custom
 		/// </summary>
 		internal static int AddBoundRow(DataGridView grid)
 		{
-			BindingSource bs = grid.DataSource as BindingSource;
-			DataView view = bs == null ? null : bs.List as DataView;
+			DataView view = BoundView(grid);
 			if (view == null) return -1;
 			DataRow row = view.Table.NewRow();
 			view.Table.Rows.Add(row);
-			for (int i = 0; i < bs.Count; i++)
-				if (((DataRowView)bs[i]).Row == row) return i;
+			for (int i = 0; i < view.Count; i++)
+				if (view[i].Row == row) return i;
 			return -1;
+		}
+
+		/// <summary>The DataView behind the grid's BindingSource; null when the grid is not bound that way.</summary>
+		private static DataView BoundView(DataGridView grid)
+		{
+			BindingSource bs = grid.DataSource as BindingSource;
+			return bs == null ? null : bs.List as DataView;
 		}
 	}
 
