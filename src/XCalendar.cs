@@ -187,6 +187,8 @@ namespace CalendarTray
 			else if (dataManagerDataSet.DataPath.Rows.Count == 1)
 			{
 				relatedNameLabel.Text = dataManagerDataSet.DataPath.Rows[0][dataManagerDataSet.DataPath.NameColumn].ToString();
+				DataManager.CurrentDataPath = dataManagerDataSet.DataPath.Rows[0][dataManagerDataSet.DataPath.DatabasePathColumn].ToString();
+				LoadDataset();
 			}
 
 			Refill(DateTime.Today);
@@ -486,9 +488,7 @@ namespace CalendarTray
 
 		void changeCategoryToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Point p = calendar.PointToScreen(Point.Empty);
-			Point tp = new Point(contextMenuStrip.Bounds.Location.X - p.X, contextMenuStrip.Bounds.Location.Y - p.Y);
-			CalendarItem item = calendar.ItemAt(tp);
+			CalendarItem item = contextItem;
 			if (item != null)
 			{
 				for (int i = 0; i < xCalendarDataSet.LorlaliaCalendar.Rows.Count; i++)
@@ -545,7 +545,7 @@ namespace CalendarTray
 			foreach (CalendarItem ci in calendar.GetSelectedItems()) 
 			{
 				found = true;
-				contextItem = calendar.ItemAt(contextMenuStrip.Bounds.Location);
+				contextItem = ci;
 			}
 			if(found)
 			{
@@ -600,9 +600,7 @@ namespace CalendarTray
 		void deleteItemToolStripMenuItem_Click(object sender, EventArgs e)
 		{
         	if (CMessageBox.Show(this, "Naptárbejegyzés törlése indulhat?", "Naptárbejegyzés törlés", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, "") == DialogResult.No) return;
-			Point p = calendar.PointToScreen(Point.Empty);
-			Point tp = new Point(contextMenuStrip.Bounds.Location.X - p.X, contextMenuStrip.Bounds.Location.Y - p.Y);
-			CalendarItem item = calendar.ItemAt(tp);
+			CalendarItem item = contextItem;
 			if (item != null)
 			{
 				for (int i = 0; i < xCalendarDataSet.LorlaliaCalendar.Rows.Count; i++)
@@ -1586,9 +1584,7 @@ namespace CalendarTray
 			smtpRow = DataManager.LoadSmtp();
 			string decryptedPassword = StringEncryption.Decrypt(smtpRow.SmtpPassword, "<encryption-key>");
         	CalendarItem calItem;
-			Point p = calendar.PointToScreen(Point.Empty);
-			Point tp = new Point(contextMenuStrip.Bounds.Location.X - p.X, contextMenuStrip.Bounds.Location.Y - p.Y);
-			calItem = calendar.ItemAt(tp);
+			calItem = contextItem;
 			try
 			{
 				Google.GData.Calendar.CalendarService service = CalendarHelper.GetService("CalendarTray", smtpRow.SmtpLoginName, decryptedPassword);

@@ -197,7 +197,7 @@ namespace CalendarTray.Tests
 		}
 
 		[Fact]
-		public void DataPathDialogNumbersRowsRefusesASecondPathInTrialAndMakesTheChosenCurrent()
+		public void DataPathDialogNumbersRowsRefusesASecondPathInTrialAndMakesTheChosenCurrentAlsoAtTheNextStart()
 		{
 			string dir = Ui.NewDataFolder();
 			string other = Directory.CreateDirectory(Path.Combine(dir, "iroda")).FullName;
@@ -231,6 +231,16 @@ namespace CalendarTray.Tests
 			var paths = new DataManagerDataSet();
 			paths.ReadXml(Path.Combine(dir, "DataPath.xml"));
 			Assert.Equal(new[] { "1 Iroda " + other }, paths.DataPath.Select(r => r.Id + " " + r.Name + " " + r.DatabasePath));
+
+			Drive.AddItem(DateTime.Today.AddDays(1 - (int)DateTime.Today.DayOfWeek).AddHours(9), 1, "Irodai");
+			DataManager.CurrentDataPath = dir; // the next start begins beside the exe, then reads the one row's folder
+			form = Ui.StartMainWindow();
+			try
+			{
+				Assert.Equal(other, DataManager.CurrentDataPath);
+				Assert.Equal(new[] { "Irodai" }, Drive.Cal(form).Items.Select(i => i.Text));
+			}
+			finally { Ui.Close(form); }
 		}
 
 		[Fact]

@@ -109,6 +109,10 @@ namespace CalendarTray.Tests
 			XCalendar form = Ui.StartMainWindow();
 			try
 			{
+				// The item is moved to the screen's bottom edge: the menu opens upward, its corner away from the item.
+				Calendar calendar = Drive.Cal(form);
+				form.Top += Screen.PrimaryScreen.WorkingArea.Bottom - 10 - calendar.PointToScreen(Drive.PointOf(calendar, Drive.Shown(form, "Törlendő"))).Y;
+				Ui.Pump();
 				var seen = Ui.Answer(() => Drive.ContextMenu(form, "Törlendő", "deleteItemToolStripMenuItem"), DialogResult.No);
 				Assert.Equal(new[] { "Naptárbejegyzés törlése indulhat?" }, seen);
 				Assert.Equal(2, Drive.Stored().Count);
