@@ -11,43 +11,9 @@ using Xunit;
 
 namespace CalendarTray.Tests
 {
-	/// <summary>
-	/// Drives modal windows step by step: each time another modal window comes on top (a dialog, a
-	/// message box, the same dialog again after its warning closed) the next step gets it, run after the
-	/// timer tick. Message box texts are returned. Also keeps the per-user files (Smtp.settings,
-	/// ErrorLog.txt) the tests touch and puts them back.
-	/// </summary>
+	/// <summary>Keeps the per-user files (Smtp.settings, ErrorLog.txt) the tests touch and puts them back.</summary>
 	static class Steps
 	{
-		public static readonly Action<Form> Ok = f =>
-		{
-			if (f is Cobra.Base.DialogBase) Ui.Get<Button>(f, "OkBtn").PerformClick(); else f.DialogResult = DialogResult.OK;
-		};
-
-		public static List<string> Drive(Action action, params Action<Form>[] steps)
-		{
-			var seen = new List<string>();
-			var before = Application.OpenForms.Cast<Form>().ToList();
-			Form last = null;
-			int next = 0;
-			var timer = new System.Windows.Forms.Timer { Interval = 50 };
-			timer.Tick += delegate
-			{
-				Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !before.Contains(f));
-				if (top == null || top == last) return;
-				last = top;
-				FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-				if (text != null) seen.Add((string)text.GetValue(top));
-				Action<Form> step = next < steps.Length ? steps[next++] : (f => f.DialogResult = DialogResult.Cancel);
-				top.BeginInvoke((Action)(() => step(top)));
-			};
-			timer.Start();
-			try { action(); }
-			finally { timer.Stop(); timer.Dispose(); }
-			Assert.Equal(steps.Length, next);
-			return seen;
-		}
-
 		/// <summary>Saves the named per-user files and restores (or removes) them when disposed.</summary>
 		public static IDisposable KeepUserFiles(params string[] names)
 		{

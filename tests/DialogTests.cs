@@ -58,9 +58,9 @@ namespace CalendarTray.Tests
 			XCalendar form = Ui.StartMainWindow();
 			try
 			{
-				var seen = Steps.Drive(() => Ui.Click(form, "settingsTollStripBtn"),
-					f => { Ui.Get<TextBox>(f, "widthEdit").Text = ""; Steps.Ok(f); },
-					Steps.Ok,
+				var seen = Ui.Answer(() => Ui.Click(form, "settingsTollStripBtn"),
+					f => { Ui.Get<TextBox>(f, "widthEdit").Text = ""; Ui.Ok(f); },
+					Ui.Ok,
 					f =>
 					{
 						Ui.Get<TextBox>(f, "widthEdit").Text = "1200";
@@ -69,7 +69,7 @@ namespace CalendarTray.Tests
 						Ui.Get<TextBox>(f, "repeatPeriodEdit").Text = "5";
 						Ui.Get<ComboBox>(f, "defaultCategoryComboBox").SelectedValue = 3;
 						Ui.Get<TextBox>(f, "emailEdit").Text = "en@example.com";
-						Steps.Ok(f);
+						Ui.Ok(f);
 					});
 				Assert.Equal(new[] { Cobra.Base.CMessageBox.MsgErrNotNull }, seen);
 				var onDisk = new SettingParamDataSet();
@@ -91,9 +91,9 @@ namespace CalendarTray.Tests
 			Form dialog = null;
 			try
 			{
-				var seen = Steps.Drive(() => Ui.Click(form, "categoryBtn"),
-					f => { dialog = f; Tool(f, 0); Steps.Ok(f); },                     // a new row without a name
-					Steps.Ok,
+				var seen = Ui.Answer(() => Ui.Click(form, "categoryBtn"),
+					f => { dialog = f; Tool(f, 0); Ui.Ok(f); },                     // a new row without a name
+					Ui.Ok,
 					f =>
 					{
 						int added = Grid(f).CurrentRow.Index;
@@ -105,7 +105,7 @@ namespace CalendarTray.Tests
 						Ui.Get<ColorDialog>(dialog, "colorDialog").Color = Color.FromArgb(255, 10, 120, 200);
 						All(c).OfType<Button>().First(b => b.Text == "OK").PerformClick();
 					},
-					Steps.Ok);
+					Ui.Ok);
 				Assert.Equal(new[] { Cobra.Base.CMessageBox.MsgErrNotNull }, seen);
 			}
 			catch (Exception) { Ui.Close(form); throw; }
@@ -114,12 +114,12 @@ namespace CalendarTray.Tests
 				var saved = DataManager.LoadCategory(new CategoryFormDataSet());
 				Assert.Equal(Color.FromArgb(255, 10, 120, 200).ToArgb(), saved.LorlaliaCategory.Single(c => c.Name == "Projekt").Color);
 
-				Steps.Drive(() => Ui.Click(form, "categoryBtn"), f =>
+				Ui.Answer(() => Ui.Click(form, "categoryBtn"), f =>
 				{
 					Cell(f, RowOf(f, "nameColumn", "Egyéb"), "nameColumn", "Egyéb teendő");
 					Grid(f).CurrentCell = Grid(f).Rows[RowOf(f, "nameColumn", "Értekezlet")].Cells[0];
 					Tool(f, 1);
-					Steps.Ok(f);
+					Ui.Ok(f);
 				});
 				saved = DataManager.LoadCategory(new CategoryFormDataSet());
 				Assert.Equal(new[] { "Egyéb teendő", "Munkaszüneti napok", "Projekt", "Tárgyalás" }, saved.LorlaliaCategory.Select(c => c.Name).OrderBy(n => n));
@@ -151,7 +151,7 @@ namespace CalendarTray.Tests
 				menu.Show(Drive.Cal(form), new Point(100, 100)); // a right click on an empty slot leaves the contact list on
 				Ui.Pump();
 				menu.Close();
-				Steps.Drive(() => Ui.Click(form, "contactListBtn"), f =>
+				Ui.Answer(() => Ui.Click(form, "contactListBtn"), f =>
 				{
 					Cell(f, RowOf(f, "nameColumn", "Kiss Anna"), "phoneColumn", "+36 1 234 5678");
 					Grid(f).CurrentCell = Grid(f).Rows[RowOf(f, "nameColumn", "Nagy Béla")].Cells[0];
@@ -160,7 +160,7 @@ namespace CalendarTray.Tests
 					DataRow added = Current(f);
 					Cell(f, added, "nameColumn", "Szabó Cecília");
 					Cell(f, added, "emailColumn", "cecilia@example.com");
-					Steps.Ok(f);
+					Ui.Ok(f);
 				});
 			}
 			finally { Ui.Close(form); }
@@ -179,14 +179,14 @@ namespace CalendarTray.Tests
 			XCalendar form = Ui.StartMainWindow();
 			try
 			{
-				Steps.Drive(() => Ui.Click(form, "familiCelebrationBtn"), f =>
+				Ui.Answer(() => Ui.Click(form, "familiCelebrationBtn"), f =>
 				{
 					Tool(f, 0);
 					DataRow added = Current(f);
 					Pick(f, added, "monthColumn", 10); // November: after the stored row, which keeps its month
 					Cell(f, added, "dayColumn", 3);
 					Cell(f, added, "nameColumn", "Házassági évforduló");
-					Steps.Ok(f);
+					Ui.Ok(f);
 				});
 			}
 			finally { Ui.Close(form); }
@@ -204,23 +204,23 @@ namespace CalendarTray.Tests
 			XCalendar form = Ui.StartMainWindow(); // first start: DataPath.xml with the "Lokális" row (Id 0)
 			try
 			{
-				var seen = Steps.Drive(() => Ui.Call(form, "relatedDataLinkLabel_LinkClicked", null, null),
+				var seen = Ui.Answer(() => Ui.Call(form, "relatedDataLinkLabel_LinkClicked", null, null),
 					f =>
 					{
 						Tool(f, 0);
 						DataRow added = Current(f);
 						Cell(f, added, "nameColumn", "Második");
 						Cell(f, added, "databasePathColumn", other);
-						Steps.Ok(f);
+						Ui.Ok(f);
 					},
-					Steps.Ok,
+					Ui.Ok,
 					f =>
 					{
 						Tool(f, 1); // the added row goes
 						int local = RowOf(f, "nameColumn", "Lokális");
 						Cell(f, local, "nameColumn", "Iroda");
 						Cell(f, local, "databasePathColumn", other);
-						Steps.Ok(f);
+						Ui.Ok(f);
 					});
 				Assert.Equal(new[] { "Több felhasználó (adatbázis) kezeléséhez licenc szükséges!" }, seen);
 				Assert.Equal(other, DataManager.CurrentDataPath);
@@ -258,7 +258,7 @@ namespace CalendarTray.Tests
 				}
 			var browser = new SelectSavedFilesBrowser(dir);
 			DataGridView grid = null;
-			Steps.Drive(() => browser.ShowDialog(), f =>
+			Ui.Answer(() => browser.ShowDialog(), f =>
 			{
 				grid = Ui.Get<DataGridView>(f, "Browser");
 				grid.CurrentCell = grid.Rows[1].Cells[Ui.Get<DataGridViewColumn>(f, "calendarColumn").Index];

@@ -27,11 +27,11 @@ namespace CalendarTray.Tests
 				try
 				{
 					string shown = null;
-					Steps.Drive(() => Ui.Click(form, "openLogToolStripBtn"), f => { shown = Ui.Get<TextBox>(f, "memoBox").Text; f.DialogResult = DialogResult.Cancel; });
+					Ui.Answer(() => Ui.Click(form, "openLogToolStripBtn"), f => { shown = Ui.Get<TextBox>(f, "memoBox").Text; f.DialogResult = DialogResult.Cancel; });
 					Assert.Equal(log, shown);
-					Assert.Equal(new[] { "Müvelet indulhat?" }, Steps.Drive(() => Ui.Click(form, "deleteLogToolStripBtn"), f => f.DialogResult = DialogResult.No));
+					Assert.Equal(new[] { "Müvelet indulhat?" }, Ui.Answer(() => Ui.Click(form, "deleteLogToolStripBtn"), f => f.DialogResult = DialogResult.No));
 					Assert.True(File.Exists(Cobra.Context.CApplicationContext.LogFileName));
-					var seen = Steps.Drive(() => Ui.Click(form, "deleteLogToolStripBtn"), f => f.DialogResult = DialogResult.Yes, Steps.Ok);
+					var seen = Ui.Answer(() => Ui.Click(form, "deleteLogToolStripBtn"), f => f.DialogResult = DialogResult.Yes, Ui.Ok);
 					Assert.Equal(new[] { "Müvelet indulhat?", "Sikeres művelet" }, seen);
 					Assert.False(File.Exists(Cobra.Context.CApplicationContext.LogFileName));
 				}
@@ -51,9 +51,9 @@ namespace CalendarTray.Tests
 			XCalendar form = Ui.StartMainWindow();
 			try
 			{
-				Assert.Equal(new[] { "Nincs új verzió" }, Steps.Drive(() => Ui.Click(form, "checkNewVersionBtn"), Steps.Ok));
+				Assert.Equal(new[] { "Nincs új verzió" }, Ui.Answer(() => Ui.Click(form, "checkNewVersionBtn"), Ui.Ok));
 				WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + closedPort);
-				Assert.Equal(new[] { "Sikertelen frissítés" }, Steps.Drive(() => Ui.Click(form, "checkNewVersionBtn"), Steps.Ok));
+				Assert.Equal(new[] { "Sikertelen frissítés" }, Ui.Answer(() => Ui.Click(form, "checkNewVersionBtn"), Ui.Ok));
 			}
 			finally { Ui.Close(form); WebRequest.DefaultWebProxy = saved; }
 			Assert.Empty(Directory.GetFiles(ExeFolder, "*.new"));
@@ -66,7 +66,7 @@ namespace CalendarTray.Tests
 			XCalendar form = Ui.StartMainWindow();
 			try
 			{
-				Steps.Drive(() => Ui.Click(form, "aboutToolStripBtn"), f => f.DialogResult = DialogResult.OK);
+				Ui.Answer(() => Ui.Click(form, "aboutToolStripBtn"), f => f.DialogResult = DialogResult.OK);
 
 				Ui.Click(form, "LicenceCheckingBtn");
 				Application.OpenForms.OfType<LorlaLiaLicence.Licence.LicenceViewForm>().Single().Close();

@@ -155,12 +155,12 @@ namespace CalendarTray.Tests
 				Ui.Answer(() => Drive.ContextMenu(form, "Kategória", "changeCategoryToolStripMenuItem"), DialogResult.Cancel);
 				Assert.Equal(1, Drive.Stored().Single().CategoryId);
 
-				Drive.Modal(() => Drive.ContextMenu(form, "Kategória", "changeCategoryToolStripMenuItem"), (Action<Form>)(dialog =>
+				Ui.Answer(() => Drive.ContextMenu(form, "Kategória", "changeCategoryToolStripMenuItem"), dialog =>
 				{
 					DataGridView grid = Ui.Get<DataGridView>(dialog, "Grid");
 					grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["nameColumn"].Value.ToString() == "Értekezlet").Cells["nameColumn"];
 					Ui.Get<Button>(dialog, "OkBtn").PerformClick();
-				}));
+				});
 				var row = Drive.Stored().Single();
 				Assert.Equal(4, row.CategoryId);
 				Assert.Equal(-5318657, row.BackGroundColor);
@@ -345,31 +345,6 @@ namespace CalendarTray.Tests
 			Ui.Get<ToolStripMenuItem>(form, menuItem).PerformClick();
 			menu.Close();
 			Ui.Pump();
-		}
-
-		/// <summary>
-		/// Like Ui.Answer, but a step may be an Action on the modal window (e.g. choose a row, press OK).
-		/// </summary>
-		public static List<string> Modal(Action action, params object[] steps)
-		{
-			var seen = new List<string>();
-			var handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-			int next = 0;
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
-			{
-				Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !handled.Contains(f));
-				if (modal == null) return;
-				handled.Add(modal);
-				FieldInfo text = modal.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-				seen.Add(text != null ? (string)text.GetValue(modal) : modal.Text);
-				object step = next < steps.Length ? steps[next++] : DialogResult.Cancel;
-				if (step is Action<Form>) ((Action<Form>)step)(modal); else modal.DialogResult = (DialogResult)step;
-			};
-			timer.Start();
-			try { action(); }
-			finally { timer.Stop(); timer.Dispose(); }
-			return seen;
 		}
 	}
 }

@@ -24,7 +24,7 @@ namespace CalendarTray.Tests
 				Ui.Get<TextBox>(f, "smtpPasswordEdit").Text = password;
 				Ui.Get<TextBox>(f, "smtpPasswordReTypeEdit").Text = retyped;
 				Ui.Get<TextBox>(f, "fromAddressEdit").Text = from;
-				Steps.Ok(f);
+				Ui.Ok(f);
 			};
 		}
 
@@ -55,9 +55,9 @@ namespace CalendarTray.Tests
 				XCalendar form = Ui.StartMainWindow();
 				try
 				{
-					var seen = Steps.Drive(() => Ui.Click(form, "emailToolStripBtn"),
-						Smtp("", "2525", "naptar", "titok-Jelszo1", "titok-Jelszo1", "naptar@example.com"), Steps.Ok,
-						Smtp("localhost", "2525", "naptar", "titok-Jelszo1", "titok-Jelszo2", "naptar@example.com"), Steps.Ok,
+					var seen = Ui.Answer(() => Ui.Click(form, "emailToolStripBtn"),
+						Smtp("", "2525", "naptar", "titok-Jelszo1", "titok-Jelszo1", "naptar@example.com"), Ui.Ok,
+						Smtp("localhost", "2525", "naptar", "titok-Jelszo1", "titok-Jelszo2", "naptar@example.com"), Ui.Ok,
 						GoodSmtp);
 					Assert.Equal(new[] { Cobra.Base.CMessageBox.MsgErrNotNull, "A jelszó és a jelszó megerősítés eltér egymástól." }, seen);
 				}
@@ -104,9 +104,9 @@ namespace CalendarTray.Tests
 					var calendar = Ui.Get<System.Windows.Forms.Calendar.Calendar>(form, "calendar");
 					calendar.Items.Cast<System.Windows.Forms.Calendar.CalendarItem>().Single(i => (string)i.Tag == item.Identifier.ToString()).Selected = true;
 					// No SMTP settings yet: the warning, then the SMTP dialog, then the confirmation.
-					var seen = Steps.Drive(() => Ui.Click(form, "dayBeforeToolStripMenuItem"), Steps.Ok, GoodSmtp, Steps.Ok);
+					var seen = Ui.Answer(() => Ui.Click(form, "dayBeforeToolStripMenuItem"), Ui.Ok, GoodSmtp, Ui.Ok);
 					Assert.Equal(new[] { "Emailküldés paraméterek nincsenek beállítva!", "Esemény előtt 1 nappal email küldés rögzítve!" }, seen);
-					seen = Steps.Drive(() => Ui.Click(form, "hourBeforeToolStripMenuItem"), Steps.Ok);
+					seen = Ui.Answer(() => Ui.Click(form, "hourBeforeToolStripMenuItem"), Ui.Ok);
 					Assert.Equal(new[] { "Esemény előtt 1 órával email küldés rögzítve!" }, seen);
 
 					var saved = DataManager.LoadCalendar(new XCalendarDataSet());

@@ -89,12 +89,12 @@ namespace CalendarTray.Tests
 				Assert.Equal(new[] { "Mentési útvonal nincs megadva!" }, seen);
 
 				WriteDataPath(dir, backup);
-				Drive.Modal(() => Ui.Click(form, "restoreMenu"), (Action<Form>)(dialog =>
+				Ui.Answer(() => Ui.Click(form, "restoreMenu"), dialog =>
 				{
 					DataGridView grid = Ui.Get<DataGridView>(dialog, "Browser");
 					grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
 					Ui.Get<Button>(dialog, "OkBtn").PerformClick();
-				}));
+				});
 				Assert.Equal(new[] { "Mentett" }, Drive.Stored().Select(r => r.Note));
 				Assert.Equal(new[] { "Mentett" }, Drive.Cal(form).Items.Select(i => i.Text));
 				Assert.Equal(4, DataManager.LoadCategory(new CategoryFormDataSet()).LorlaliaCategory.Rows.Count);
@@ -114,8 +114,9 @@ namespace CalendarTray.Tests
 			XCalendar form = new XCalendar(true);
 			try
 			{
-				var seen = Ui.Answer(() => { form.Show(); Ui.Pump(); }, DialogResult.OK);
-				Assert.Equal(new[] { "Első indítás" }, seen);
+				Form memo = null;
+				Ui.Answer(() => { form.Show(); Ui.Pump(); }, f => { memo = f; Ui.Ok(f); });
+				Assert.IsType<FirstStartMemo>(memo);
 				foreach (string file in new[] { "DataPath.xml", "Settings.xml", "Category.xml", "Contact.xml", "FamilyCelebration.xml", "Calendar.xml" })
 				{
 					Assert.True(File.Exists(Path.Combine(userDir, file)), file);
@@ -123,15 +124,14 @@ namespace CalendarTray.Tests
 				}
 				Assert.False(Ui.Get<LinkLabel>(form, "relatedDataLinkLabel").Enabled);
 
-				seen = Ui.Answer(() => { form.Close(); Ui.Pump(); }, DialogResult.No);
+				var seen = Ui.Answer(() => { form.Close(); Ui.Pump(); }, DialogResult.No);
 				Assert.Equal(new[] { "Naptár ablakot bezárni?" }, seen);
 				Assert.True(form.Visible);
 				Ui.Answer(() => { form.Close(); Ui.Pump(); }, DialogResult.Yes);
 				Assert.True(form.IsDisposed);
 
 				form = new XCalendar(true);
-				seen = Ui.Answer(() => { form.Show(); Ui.Pump(); }, DialogResult.OK);
-				Assert.Empty(seen); // the first-start memo only at the first start
+				Ui.Answer(() => { form.Show(); Ui.Pump(); }, new DialogResult[0]); // no window: the first-start memo only at the first start
 			}
 			finally
 			{

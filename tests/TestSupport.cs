@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -81,30 +82,46 @@ namespace CalendarTray.Tests
 			Pump();
 		}
 
-		/// <summary>
-		/// Runs an action while a timer answers each modal window that opens (message boxes, dialogs) with the
-		/// next answer in turn; the texts of the message boxes answered are returned.
-		/// For a DialogBase dialog the answer OK presses its OK button, so its own checks run.
-		/// </summary>
-		public static System.Collections.Generic.List<string> Answer(Action action, params DialogResult[] answers)
+		/// <summary>Presses OK: on a DialogBase its OK button, so its own checks run.</summary>
+		public static readonly Action<Form> Ok = f =>
 		{
-			var seen = new System.Collections.Generic.List<string>();
+			if (f is Cobra.Base.DialogBase) Get<Button>(f, "OkBtn").PerformClick(); else f.DialogResult = DialogResult.OK;
+		};
+
+		/// <summary>Answers each modal window in turn with a DialogResult (OK presses OK, as Ok does).</summary>
+		public static List<string> Answer(Action action, params DialogResult[] answers)
+		{
+			return Answer(action, answers.Select(a => a == DialogResult.OK ? Ok : f => f.DialogResult = a).ToArray());
+		}
+
+		/// <summary>
+		/// Runs an action while a timer hands the next step to each modal window that comes on top (a dialog,
+		/// a message box, the same dialog again after its warning closed), run after the timer's tick. Each
+		/// window takes one step (one past the steps is cancelled and fails the test); the texts of the
+		/// message boxes are returned.
+		/// </summary>
+		public static List<string> Answer(Action action, params Action<Form>[] steps)
+		{
+			var seen = new List<string>();
 			var before = Application.OpenForms.Cast<Form>().ToList();
+			Form last = null;
 			int next = 0;
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += delegate
 			{
-				Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !before.Contains(f));
-				if (modal == null) return;
-				FieldInfo text = modal.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-				seen.Add(text != null ? (string)text.GetValue(modal) : modal.Text);
-				DialogResult answer = next < answers.Length ? answers[next++] : DialogResult.Cancel;
-				Button ok = modal is Cobra.Base.DialogBase && answer == DialogResult.OK ? Get<Button>(modal, "OkBtn") : null;
-				if (ok != null) ok.PerformClick(); else modal.DialogResult = answer;
+				Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !before.Contains(f));
+				if (top == null || top == last) return;
+				last = top;
+				FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+				if (text != null) seen.Add((string)text.GetValue(top));
+				Action<Form> step = next < steps.Length ? steps[next] : (f => f.DialogResult = DialogResult.Cancel);
+				next++;
+				top.BeginInvoke((Action)(() => step(top)));
 			};
 			timer.Start();
 			try { action(); }
 			finally { timer.Stop(); timer.Dispose(); }
+			Assert.Equal(steps.Length, next);
 			return seen;
 		}
 	}
