@@ -182,6 +182,7 @@ namespace CalendarTray
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{
 					relatedNameLabel.Text = dialog.DatapathName;
+					LoadDataset();
 				}
 			}
 			else if (dataManagerDataSet.DataPath.Rows.Count == 1)
