@@ -159,7 +159,7 @@ namespace CalendarTray.Tests
 				{
 					DataGridView grid = Ui.Get<DataGridView>(dialog, "Grid");
 					grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["nameColumn"].Value.ToString() == "Értekezlet").Cells["nameColumn"];
-					Ui.Get<Button>(dialog, "OkBtn").PerformClick();
+					Ui.Ok(dialog);
 				});
 				var row = Drive.Stored().Single();
 				Assert.Equal(4, row.CategoryId);
