@@ -25,9 +25,13 @@ namespace CalendarTray
           // the command is enlisted in it.
           command.Transaction = trans;
           command.Parameters.Clear();
-          command.CommandText = "SELECT TOP(1) Id FROM [dbo].LorlaliaCalendar]";
-          // If this probe throws, the creation script below never runs and the catch rolls back.
-          command.ExecuteNonQuery();
+          command.CommandText = "SELECT OBJECT_ID(N'[dbo].[LorlaliaCalendar]')";
+          // When the probe finds the calendar table, the creation script below does not run.
+          if (command.ExecuteScalar() != System.DBNull.Value)
+          {
+            trans.Commit();
+            return;
+          }
 
           // The foreign key needs [dbo].[ContoUser] to exist already; otherwise the batch fails
           // and neither table is kept.
@@ -39,8 +43,8 @@ namespace CalendarTray
       }
       catch
       {
-        // The exception is not rethrown, so the caller gets no sign of failure.
         trans.Rollback();// To cancel the change if something goes wrong
+        throw;
       }
       finally
       {

@@ -422,7 +422,7 @@ namespace CalendarTray
                             settingsRow.IsCheckNewVersion = false;
 
                         if (settingsRow.IsHolidayCategoryNull())
-                            settingsRow.HolidayCategory = defaultCategoryId;
+                            settingsRow.HolidayCategory = holidayCategoryId;
 
                         StringWriter stringWriter = new StringWriter();
                         settingsDataSet.WriteXml(stringWriter, XmlWriteMode.WriteSchema);

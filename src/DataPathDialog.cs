@@ -95,8 +95,11 @@ namespace CalendarTray
 				dataManagerDataSet.WriteXml(sw, XmlWriteMode.WriteSchema);
 				File.WriteAllText(dataPathXmlFileName, sw.ToString());
 			}
-			catch
+			catch (Exception ex)
 			{
+				// A file that cannot be read is not overwritten: the dialog closes without OK.
+				CMessageBox.Warning(this, ex.Message);
+				Close();
 			}
 
 			// New rows start with empty strings rather than DBNull in the path columns.

@@ -25,7 +25,7 @@ namespace CalendarTray
                 else
                 {
                     File.Create(CApplicationContext.LogFileName).Dispose();
-                    File.WriteAllText(CApplicationContext.LogFileName, "Hibanapló indítása: " + DateTime.Today.ToShortDateString());
+                    innerMsg = "Hibanapló indítása: " + DateTime.Today.ToShortDateString();
                 }
 
                 // Existing content is separated from the new entry by a blank line.

@@ -74,9 +74,9 @@ namespace CalendarTray
         #region Private Methods
         private void Grid_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
         {
-            // The new-row placeholder is skipped. Every other row that passes validation gets a
-            // freshly generated Guid in its hidden Ident cell.
-            if (Grid.CurrentRow != null && !Grid.CurrentRow.IsNewRow)
+            // The new-row placeholder is skipped. A row that passes validation without a Guid in its
+            // hidden Ident cell gets a freshly generated one; a saved row keeps its own.
+            if (Grid.CurrentRow != null && !Grid.CurrentRow.IsNewRow && !(Grid.CurrentRow.Cells[identColumn.Index].Value is Guid))
                 Grid.CurrentRow.Cells[identColumn.Index].Value = Guid.NewGuid();
         }
         #endregion

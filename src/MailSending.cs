@@ -37,7 +37,9 @@ namespace CalendarTray
 
                // The send is synchronous, and any SMTP or network exception propagates to the
                // caller.
-               smtpClient.Send(message);
+               using (smtpClient)
+               using (message)
+                    smtpClient.Send(message);
           }
 
           private string mailBody = string.Empty;

@@ -122,7 +122,10 @@ namespace CalendarTray
                     smtpConfigDialogDataSet.WriteXml(sw, System.Data.XmlWriteMode.WriteSchema);
                     File.WriteAllText(path, sw.ToString());
                }
-               catch { }
+               catch (Exception ex)
+               {
+                    throw new Exception("Adatmentési hiba!", ex);
+               }
           }
 
           protected override void RejectChanges()

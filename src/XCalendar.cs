@@ -307,12 +307,12 @@ namespace CalendarTray
 
 		void calendar_ItemCreated(object sender, System.Windows.Forms.Calendar.CalendarItemCancelEventArgs e)
 		{
-			CreateItem(e.Item.StartDate, e.Item.Text, (int)Browser.Rows[Browser.SelectedRows[0].Index].Cells[idColumn.Index].Value);
+			CreateItem(e.Item.StartDate, e.Item.Text, Browser.SelectedRows.Count == 0 ? settingRow.DefaultCategory : (int)Browser.Rows[Browser.SelectedRows[0].Index].Cells[idColumn.Index].Value);
 		}
 		private void CreateItem(DateTime pFromTime, string pText, int pCategory)
 		{
 			int categoryId = pCategory;
-			string name = Browser.Rows[Browser.SelectedRows[0].Index].Cells[nameColumn.Index].Value.ToString();
+			string name = Browser.SelectedRows.Count == 0 ? pText : Browser.Rows[Browser.SelectedRows[0].Index].Cells[nameColumn.Index].Value.ToString();
 
 			try
 			{
@@ -626,6 +626,7 @@ namespace CalendarTray
 					foreach (CalendarItem ci in calendar.GetSelectedItems())
 					{
 			        	ci.ApplyColor(dialog.Color);
+			        	CalendarRow(ci.StartDate).BackGroundColor = dialog.Color.ToArgb();
 			        	calendar.Invalidate(ci);
 					}
 					CalendarSave();
@@ -816,9 +817,12 @@ namespace CalendarTray
 			}
 		}
 		private List<Guid> guidList = new List<Guid>();
+		private System.Windows.Forms.Timer timer;
 		private void ExecuteEmailSending()
 		{
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			// The timer of an earlier data path stops, so one timer sends the reminders.
+			if (timer != null) timer.Dispose();
+			timer = new System.Windows.Forms.Timer();
 			timer.Enabled = true;
 			timer.Interval = 900000; //15 perc
 
@@ -888,7 +892,7 @@ namespace CalendarTray
 		}
 		void quarterYearlyBtn_Click(object sender, EventArgs e)
 		{
-			RepeatItem(120);
+			RepeatItem(90);
 		}
 		
 		
@@ -998,7 +1002,7 @@ namespace CalendarTray
 		{
 			foreach (DataGridViewRow row in Browser.Rows) 
 			{
-				if ((int)row.Cells[idColumn.Index].Value == settingRow.DefaultCategory)
+				if (!settingRow.IsDefaultCategoryNull() && (int)row.Cells[idColumn.Index].Value == settingRow.DefaultCategory)
 				{
 					row.Selected = true;
 					return;
@@ -1195,6 +1199,7 @@ namespace CalendarTray
 	
 				StreamReader sr = new StreamReader(tmpFileName, Encoding.GetEncoding(1250));
 				string s = sr.ReadToEnd(); 
+				sr.Close();
 				string delimiter = "\t";
 				string[] split = Regex.Split(s, Environment.NewLine);
 			
@@ -1212,7 +1217,6 @@ namespace CalendarTray
 					if(!ExistingCalendarItem(textLines[1], ItemDate)) CreateItem(ItemDate, textLines[1], ItemCategory);
 				}
 				waitBox.Stop();
-				sr.Close();
 				
 	            DirectoryInfo di = new DirectoryInfo(DataManager.CurrentDataPath);
 	            FileInfo[] fi = di.GetFiles();
@@ -1247,6 +1251,7 @@ namespace CalendarTray
 	
 				StreamReader sr = new StreamReader(tmpFileName, Encoding.GetEncoding(1250));
 				string s = sr.ReadToEnd(); 
+				sr.Close();
 				string delimiter = "\t";
 				string[] split = Regex.Split(s, Environment.NewLine);
 			
@@ -1262,7 +1267,6 @@ namespace CalendarTray
 					if(!ExistingCalendarItem(textLines[1], TodayItemDate)) CreateItem(TodayItemDate, textLines[1], settingRow.DefaultCategory);
 				}
 				waitBox.Stop();
-				sr.Close();
 				
 	            DirectoryInfo di = new DirectoryInfo(DataManager.CurrentDataPath);
 	            FileInfo[] fi = di.GetFiles();
@@ -1404,6 +1408,8 @@ namespace CalendarTray
 		private void FindNextItem()
 		{
 			if (filterEdit.TextLength == 0) return;
+			try { new Regex(filterEdit.Text); }
+			catch (ArgumentException ex) { CMessageBox.Warning(this, ex.Message); return; }
 			DateTime? searchedDateTime = null;
 			DateTime dt = DateTime.MinValue;
 			if (!fromDateEdit.DataField.IsNull) dt = (DateTime)fromDateEdit.Value;
@@ -1437,8 +1443,10 @@ namespace CalendarTray
 		private void FindPrevItem()
 		{
 			if (filterEdit.TextLength == 0) return;
+			try { new Regex(filterEdit.Text); }
+			catch (ArgumentException ex) { CMessageBox.Warning(this, ex.Message); return; }
 			DateTime? searchedDateTime = null;
-			DateTime dt = DateTime.MinValue;
+			DateTime dt = DateTime.MaxValue;
 			if (!fromDateEdit.DataField.IsNull) dt = (DateTime)fromDateEdit.Value;
 			
 			System.Data.DataTable dt2 = null;
@@ -1498,6 +1506,10 @@ namespace CalendarTray
 			catch (Exception ex)
 			{
 				CMessageBox.Warning(this, "Hiba a kép feldolgozása közben", ex.Message);
+			}
+			finally
+			{
+				bitmap.Dispose();
 			}
 		}
 

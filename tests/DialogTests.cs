@@ -174,18 +174,21 @@ namespace CalendarTray.Tests
 		{
 			string dir = Ui.NewDataFolder();
 			var stored = new FamilyCelebrationDataSet();
-			stored.FamilyCelebration.Rows.Add(5, 12, "Anya születésnapja", Guid.NewGuid());
+			Guid ident = Guid.NewGuid();
+			stored.FamilyCelebration.Rows.Add(5, 12, "Anya születésnapja", ident);
 			DataManager.SaveFamiliCelebration(stored);
 			XCalendar form = Ui.StartMainWindow();
 			try
 			{
 				Ui.Answer(() => Ui.Click(form, "familiCelebrationBtn"), f =>
 				{
+					DataRow saved = Current(f, 0);
 					Tool(f, 0);
 					DataRow added = Current(f);
 					Pick(f, added, "monthColumn", 10); // November: after the stored row, which keeps its month
 					Cell(f, added, "dayColumn", 3);
 					Cell(f, added, "nameColumn", "Házassági évforduló");
+					At(f, saved, "nameColumn"); // back on the saved row, then OK
 					Ui.Ok(f);
 				});
 			}
@@ -194,6 +197,7 @@ namespace CalendarTray.Tests
 			Assert.Equal(new[] { "5.12 Anya születésnapja", "11.3 Házassági évforduló" }, rows.Select(r => r.Month + "." + r.Day + " " + r.Name));
 			Assert.All(rows, r => Assert.NotEqual(Guid.Empty, (Guid)r["Ident"]));
 			Assert.Equal(2, rows.Select(r => r["Ident"]).Distinct().Count());
+			Assert.Equal(ident, rows[0]["Ident"]); // the saved row keeps its Ident
 		}
 
 		[Fact]
@@ -239,6 +243,11 @@ namespace CalendarTray.Tests
 			{
 				Assert.Equal(other, DataManager.CurrentDataPath);
 				Assert.Equal(new[] { "Irodai" }, Drive.Cal(form).Items.Select(i => i.Text));
+
+				// A DataPath.xml that cannot be read is told and left as it is.
+				File.WriteAllText(Path.Combine(dir, "DataPath.xml"), "<DataManagerDataSet>");
+				Assert.Single(Ui.Answer(() => Ui.Call(form, "relatedDataLinkLabel_LinkClicked", null, null), DialogResult.OK));
+				Assert.Equal("<DataManagerDataSet>", File.ReadAllText(Path.Combine(dir, "DataPath.xml")));
 			}
 			finally { Ui.Close(form); }
 		}

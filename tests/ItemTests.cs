@@ -44,6 +44,13 @@ namespace CalendarTray.Tests
 				Assert.All(rows, r => { Assert.Equal(3, r.CategoryId); Assert.Equal(-128, r.BackGroundColor); });
 				Assert.Equal(Monday.AddDays(3).AddHours(9), rows[3].StartDateTime);
 				Assert.Equal(4, calendar.Items.Count(i => i.BackgroundColor.ToArgb() == -128));
+
+				// No category selected: the default category (Egyéb) takes the item.
+				browser.ClearSelection();
+				calendar.SetSelection(Monday.AddDays(4).AddHours(9), Monday.AddDays(4).AddHours(9).AddMinutes(30));
+				Ui.Click(form, "newItem1HoursBtn");
+				Drive.EndEdit(calendar, "Hívás");
+				Assert.Equal(1, Drive.Stored().Single(r => r.Note == "Hívás").CategoryId);
 			}
 			finally { Ui.Close(form); }
 		}
@@ -169,6 +176,28 @@ namespace CalendarTray.Tests
 			finally { Ui.Close(form); }
 		}
 
+		[Fact]
+		public void OtherColourIsSavedAndKeptAtTheNextRefill()
+		{
+			Ui.NewDataFolder();
+			Drive.AddItem(Monday.AddHours(13), 1, "Színes");
+			XCalendar form = Ui.StartMainWindow();
+			try
+			{
+				Drive.Shown(form, "Színes").Selected = true;
+				Ui.Answer(() => Ui.Click(form, "otherColorTagToolStripMenuItem"), f =>
+				{
+					ColorDialog dialog = Ui.Get<ColorDialog>(f, "owner");
+					dialog.Color = Color.Orange;
+					Ui.Get<Button>(dialog, "okButton").PerformClick();
+				});
+				Assert.Equal(Color.Orange.ToArgb(), Drive.Stored().Single().BackGroundColor);
+				Ui.Call(form, "RefillCalendarItems");
+				Assert.Equal(Color.Orange.ToArgb(), Drive.Shown(form, "Színes").BackgroundColor.ToArgb());
+			}
+			finally { Ui.Close(form); }
+		}
+
 		[Theory]
 		[InlineData("diagonalToolStripMenuItem", 1, System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal)]
 		[InlineData("hatchToolStripMenuItem", 4, System.Drawing.Drawing2D.HatchStyle.Cross)]
@@ -213,11 +242,11 @@ namespace CalendarTray.Tests
 			finally { Ui.Close(form); }
 		}
 
-		/// <summary>Daily repeat of a clicked item: to the year end (IsRepeatDate) or RepeatPeriod times; kept in Calendar.xml.</summary>
+		/// <summary>Daily repeat of a clicked item to the year end (IsRepeatDate), quarterly RepeatPeriod times; kept in Calendar.xml.</summary>
 		[Theory]
-		[InlineData(true)]
-		[InlineData(false)]
-		public void RepeatCopiesTheClickedItem(bool toYearEnd)
+		[InlineData(true, "dailyBtn", 1)]
+		[InlineData(false, "quarterYearlyBtn", 90)]
+		public void RepeatCopiesTheClickedItem(bool toYearEnd, string menu, int days)
 		{
 			string dir = Ui.NewDataFolder();
 			Drive.Settings(s => { s.IsRepeatDate = toYearEnd; s.RepeatPeriod = 3; });
@@ -228,11 +257,11 @@ namespace CalendarTray.Tests
 			try
 			{
 				Drive.ClickItem(form, "Ismétlődő");
-				var seen = Ui.Answer(() => Ui.Click(form, "dailyBtn"), DialogResult.Yes, DialogResult.OK);
+				var seen = Ui.Answer(() => Ui.Click(form, menu), DialogResult.Yes, DialogResult.OK);
 				Assert.Equal(new[] { "Naptárbejegyzés ismétlése indulhat?", "Sikeres művelet" }, seen);
 
 				var expected = new List<DateTime>();
-				for (DateTime d = start.AddDays(1); toYearEnd ? d.Date <= new DateTime(DateTime.Now.Year, 12, 31) : expected.Count < 3; d = d.AddDays(1)) expected.Add(d);
+				for (DateTime d = start.AddDays(days); toYearEnd ? d.Date <= new DateTime(DateTime.Now.Year, 12, 31) : expected.Count < 3; d = d.AddDays(days)) expected.Add(d);
 				var rows = Ui.Get<XCalendarDataSet>(form, "xCalendarDataSet").LorlaliaCalendar.Where(r => r.Note == "Ismétlődő" && r.StartDateTime != start).OrderBy(r => r.StartDateTime).ToList();
 				Assert.Equal(expected, rows.Select(r => r.StartDateTime));
 				Assert.All(rows, r => Assert.Equal(r.StartDateTime.AddHours(2), r.EndDateTime));

@@ -27,6 +27,12 @@ namespace CalendarTray.Tests
 				Assert.Contains(browser.SelectedRows.Cast<DataGridViewRow>(), r => r.Cells["nameColumn"].Value.ToString() == "Egyéb");
 			}
 			finally { Ui.Close(form); }
+
+			// Settings with no default category: the start goes on with the list as it is.
+			Drive.Settings(s => s["DefaultCategory"] = DBNull.Value);
+			form = Ui.StartMainWindow();
+			try { Assert.Equal(4, Ui.Get<DataGridView>(form, "Browser").Rows.Count); }
+			finally { Ui.Close(form); }
 		}
 	}
 }

@@ -70,6 +70,11 @@ namespace CalendarTray.Tests
 				var seen = Ui.Answer(() => Ui.Click(form, "searchBackBtn"), DialogResult.OK);
 				Assert.Equal(new[] { "A keresett szövegre nincs találat a megadott dátum után!" }, seen);
 				Assert.Equal(from.AddDays(-10), calendar.ViewStart);
+
+				// A text that is no regular expression is told, not thrown.
+				Ui.Get<TextBox>(form, "filterEdit").Text = "Alfa (";
+				Assert.Single(Ui.Answer(() => Ui.Click(form, "searchNextBtn"), DialogResult.OK));
+				Assert.Equal(from.AddDays(-10), calendar.ViewStart);
 			}
 			finally { Ui.Close(form); }
 		}
