@@ -31,7 +31,7 @@ namespace CalendarTray
                     StreamReader sr = new StreamReader(path);
                     string data = sr.ReadToEnd();
                     sr.Close();
-                    // Unreadable or malformed content is ignored and leaves edr null, and the
+                    // Unreadable or malformed content is ignored and leaves smtpRow null, and the
                     // check below then starts a blank row.
                     try
                     {
@@ -44,12 +44,11 @@ namespace CalendarTray
                          else
                          {
                               // Only the first row is used, and any further rows are ignored.
-                              edr = ((SmtpConfigDialogDataSet.SmtpDatabaseRow)
-                                    (smtpConfigDialogDataSet.SmtpDatabase.Rows[0]));
+                              smtpRow = (SmtpConfigDialogDataSet.SmtpDatabaseRow)smtpConfigDialogDataSet.SmtpDatabase.Rows[0];
                          }
                     }
                     catch { }
-                    if (edr == null)
+                    if (smtpRow == null)
                          MakeNewSmtpDatabaseRow();
                }
                else
@@ -57,16 +56,16 @@ namespace CalendarTray
                     MakeNewSmtpDatabaseRow();
                }
                // A null column leaves the matching field at its default.
-               if (!edr.IsSmtpHostNull())
-                    smtpServerEdit.Value = edr.SmtpHost;
-               if (!edr.IsSmtpPortNull())
-                    smtpPortEdit.Value = edr.SmtpPort;
-               if (!edr.IsSmtpLoginNameNull())
-                    smtpLoginNameEdit.Value = edr.SmtpLoginName;
-               if (!edr.IsSmtpPasswordNull())
-                    smtpPasswordEdit.Value = Licence.StringEncryption.Decrypt(edr.SmtpPassword, "ENCRYPTION_KEY_PLACEHOLDER");
-               if (!edr.IsFromAddressNull())
-                    fromAddressEdit.Value = edr.FromAddress;
+               if (!smtpRow.IsSmtpHostNull())
+                    smtpServerEdit.Value = smtpRow.SmtpHost;
+               if (!smtpRow.IsSmtpPortNull())
+                    smtpPortEdit.Value = smtpRow.SmtpPort;
+               if (!smtpRow.IsSmtpLoginNameNull())
+                    smtpLoginNameEdit.Value = smtpRow.SmtpLoginName;
+               if (!smtpRow.IsSmtpPasswordNull())
+                    smtpPasswordEdit.Value = Licence.StringEncryption.Decrypt(smtpRow.SmtpPassword, "ENCRYPTION_KEY_PLACEHOLDER");
+               if (!smtpRow.IsFromAddressNull())
+                    fromAddressEdit.Value = smtpRow.FromAddress;
                // The retype field is prefilled so that an unchanged stored password passes the
                // match check in OnValidate.
                smtpPasswordReTypeEdit.Value = smtpPasswordEdit.Value;
@@ -80,8 +79,8 @@ namespace CalendarTray
           private void MakeNewSmtpDatabaseRow()
           {
                IsNewRec = true;
-               edr = smtpConfigDialogDataSet.SmtpDatabase.NewSmtpDatabaseRow();
-               smtpConfigDialogDataSet.SmtpDatabase.AddSmtpDatabaseRow(edr);
+               smtpRow = smtpConfigDialogDataSet.SmtpDatabase.NewSmtpDatabaseRow();
+               smtpConfigDialogDataSet.SmtpDatabase.AddSmtpDatabaseRow(smtpRow);
           }
 
           /// <summary>
@@ -104,15 +103,15 @@ namespace CalendarTray
 
           protected override void AcceptChanges()
           {
-               edr.SmtpHost = smtpServerEdit.Value.ToString();
-               edr.SmtpPort = (int)smtpPortEdit.Value;
-               edr.SmtpLoginName = smtpLoginNameEdit.Value.ToString();
+               smtpRow.SmtpHost = smtpServerEdit.Value.ToString();
+               smtpRow.SmtpPort = (int)smtpPortEdit.Value;
+               smtpRow.SmtpLoginName = smtpLoginNameEdit.Value.ToString();
                // The password is stored encrypted. Load decrypts it with the same key string, so
                // the two calls must stay in step.
-               edr.SmtpPassword = Licence.StringEncryption.Encrypt(smtpPasswordEdit.Value.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
-               edr.FromAddress = fromAddressEdit.Value.ToString();
+               smtpRow.SmtpPassword = Licence.StringEncryption.Encrypt(smtpPasswordEdit.Value.ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
+               smtpRow.FromAddress = fromAddressEdit.Value.ToString();
                // The recipient is not kept in this file and is always written as empty.
-               edr.ToAddress = string.Empty;
+               smtpRow.ToAddress = string.Empty;
 
                try
                {
@@ -407,7 +406,7 @@ namespace CalendarTray
           private System.Windows.Forms.Label label5;
           private System.Windows.Forms.GroupBox groupBox3;
           private System.ComponentModel.IContainer components = null;
-          private SmtpConfigDialogDataSet.SmtpDatabaseRow edr = null;
+          private SmtpConfigDialogDataSet.SmtpDatabaseRow smtpRow = null;
           private string path = string.Empty;
      }
 }

@@ -14,49 +14,49 @@ namespace CalendarTray
     public class SmtpConfigSettings
     {
         private SmtpConfigDialogDataSet smtpConfigDialogDataSet = new SmtpConfigDialogDataSet();
-        private SmtpConfigDialogDataSet.SmtpDatabaseRow edr = null;
+        private SmtpConfigDialogDataSet.SmtpDatabaseRow smtpRow = null;
         private string path = string.Empty;
 
         public string SmtpHost
         {
             get
             {
-                if (edr == null || edr.IsSmtpHostNull()) return string.Empty;
-                return edr.SmtpHost;
+                if (smtpRow == null || smtpRow.IsSmtpHostNull()) return string.Empty;
+                return smtpRow.SmtpHost;
             }
         }
         public string SmtpLoginName
         {
             get
             {
-                if (edr == null || edr.IsSmtpLoginNameNull()) return string.Empty;
-                return edr.SmtpLoginName;
+                if (smtpRow == null || smtpRow.IsSmtpLoginNameNull()) return string.Empty;
+                return smtpRow.SmtpLoginName;
             }
         }
         public string SmtpPassword
         {
             get
             {
-                if (edr == null || edr.IsSmtpPasswordNull()) return string.Empty;
+                if (smtpRow == null || smtpRow.IsSmtpPasswordNull()) return string.Empty;
                 // The stored value is encrypted, so it is decrypted on every read and the row
                 // itself never holds plain text.
-                return StringEncryption.Decrypt(edr.SmtpPassword, "ENCRYPTION_KEY_PLACEHOLDER");
+                return StringEncryption.Decrypt(smtpRow.SmtpPassword, "ENCRYPTION_KEY_PLACEHOLDER");
             }
         }
         public string FromAddress
         {
             get
             {
-                if (edr == null || edr.IsFromAddressNull()) return string.Empty;
-                return edr.FromAddress;
+                if (smtpRow == null || smtpRow.IsFromAddressNull()) return string.Empty;
+                return smtpRow.FromAddress;
             }
         }
         public string ToAddress
         {
             get
             {
-                if (edr == null || edr.IsToAddressNull()) return string.Empty;
-                return edr.ToAddress;
+                if (smtpRow == null || smtpRow.IsToAddressNull()) return string.Empty;
+                return smtpRow.ToAddress;
             }
         }
         public int SmtpPort
@@ -65,8 +65,8 @@ namespace CalendarTray
             {
                 // Zero means no port was saved; callers must treat it as unset rather than as a
                 // real port.
-                if (edr == null || edr.IsSmtpPortNull()) return 0;
-                return edr.SmtpPort;
+                if (smtpRow == null || smtpRow.IsSmtpPortNull()) return 0;
+                return smtpRow.SmtpPort;
             }
         }
         public void Load()
@@ -83,7 +83,7 @@ namespace CalendarTray
                 try
                 {
 
-                    // A parse failure is swallowed below, leaving edr null if the row was never
+                    // A parse failure is swallowed below, leaving smtpRow null if the row was never
                     // assigned, so the getters fall back to empty values.
                     PluginParam.ReadXml(smtpConfigDialogDataSet, Xmlstring);
                     if (smtpConfigDialogDataSet.SmtpDatabase.Rows.Count == 0)
@@ -93,7 +93,7 @@ namespace CalendarTray
                     else
                     {
                         // Only the first row is used; any extra rows in the file are ignored.
-                        edr = (SmtpConfigDialogDataSet.SmtpDatabaseRow)smtpConfigDialogDataSet.SmtpDatabase.Rows[0];
+                        smtpRow = (SmtpConfigDialogDataSet.SmtpDatabaseRow)smtpConfigDialogDataSet.SmtpDatabase.Rows[0];
 
                     }
                 }
@@ -121,12 +121,12 @@ namespace CalendarTray
             return directory;
         }
         /// <summary>
-        /// Adds an empty row so edr is never null after a missing file or an empty table.
+        /// Adds an empty row so smtpRow is never null after a missing file or an empty table.
         /// </summary>
         private void MakeNewSmtpDatabaseRow()
         {
-            edr = smtpConfigDialogDataSet.SmtpDatabase.NewSmtpDatabaseRow();
-            smtpConfigDialogDataSet.SmtpDatabase.AddSmtpDatabaseRow(edr);
+            smtpRow = smtpConfigDialogDataSet.SmtpDatabase.NewSmtpDatabaseRow();
+            smtpConfigDialogDataSet.SmtpDatabase.AddSmtpDatabaseRow(smtpRow);
         }
     }
 }
