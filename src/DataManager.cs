@@ -301,22 +301,22 @@ namespace CalendarTray
         #endregion
 
         #region Családi ünnep
-        public static FamilyCelebrationDataSet UpdateFamiliCelebration(FamilyCelebrationDataSet pDataSet)
+        public static FamilyCelebrationDataSet UpdateFamilyCelebration(FamilyCelebrationDataSet pDataSet)
         {
             // Save, then reload into the same instance. The grid bound to it sees the data as it
             // is stored in the file.
-            SaveFamiliCelebration(pDataSet);
+            SaveFamilyCelebration(pDataSet);
 
             //Kell egy aktuális dataset
-            FamilyCelebrationDataSet familiCelebrationDataSet = LoadFamiliCelebration(pDataSet);
+            FamilyCelebrationDataSet familyCelebrationDataSet = LoadFamilyCelebration(pDataSet);
 
-            return familiCelebrationDataSet;
+            return familyCelebrationDataSet;
         }
 
         /// <summary>
         /// Családi ünnepek listája betöltése
         /// </summary>
-        public static FamilyCelebrationDataSet LoadFamiliCelebration(FamilyCelebrationDataSet pDataSet)
+        public static FamilyCelebrationDataSet LoadFamilyCelebration(FamilyCelebrationDataSet pDataSet)
         {
             FamilyCelebrationDataSet familyCelebrationDataSet = pDataSet;
 
@@ -353,7 +353,7 @@ namespace CalendarTray
         /// <summary>
         /// Családi ünnepek listája rögzítése
         /// </summary>
-        public static void SaveFamiliCelebration(FamilyCelebrationDataSet pDataSet)
+        public static void SaveFamilyCelebration(FamilyCelebrationDataSet pDataSet)
         {
             string directory = CurrentDataPath;
             string filename = directory + "\\FamilyCelebration.xml";

@@ -30,7 +30,7 @@ namespace CalendarTray
 		private BindingSource dataPathBindingSource;
 		private TabControl tabControl1;
 		private TabPage pathPage;
-		private TabPage descritionPage;
+		private TabPage descriptionPage;
         private CDataGrid Grid;
         private DataGridToolStrip dataGridToolStrip2;
         private DataGridViewTextBoxColumn nameColumn;
@@ -247,7 +247,7 @@ namespace CalendarTray
 			this.backupPathColumn = new Cobra.Custom.TextColumn();
 			this.idColumn = new Cobra.Custom.IdentityColumn();
 			this.dataGridToolStrip2 = new Cobra.Custom.DataGridToolStrip();
-			this.descritionPage = new System.Windows.Forms.TabPage();
+			this.descriptionPage = new System.Windows.Forms.TabPage();
 			this.FunctionPanel.SuspendLayout();
 			this.DataPanel.SuspendLayout();
 			this.ButtonsPanel.SuspendLayout();
@@ -259,7 +259,7 @@ namespace CalendarTray
 			this.pathPage.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.Grid)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.dataGridToolStrip2)).BeginInit();
-			this.descritionPage.SuspendLayout();
+			this.descriptionPage.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// FunctionPanel
@@ -335,7 +335,7 @@ namespace CalendarTray
 			// tabControl1
 			// 
 			this.tabControl1.Controls.Add(this.pathPage);
-			this.tabControl1.Controls.Add(this.descritionPage);
+			this.tabControl1.Controls.Add(this.descriptionPage);
 			this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tabControl1.Location = new System.Drawing.Point(0, 0);
 			this.tabControl1.Name = "tabControl1";
@@ -430,16 +430,16 @@ namespace CalendarTray
 			this.dataGridToolStrip2.TabIndex = 110;
 			this.dataGridToolStrip2.Text = "dataGridToolStrip2";
 			// 
-			// descritionPage
+			// descriptionPage
 			// 
-			this.descritionPage.Controls.Add(this.explanationPanel);
-			this.descritionPage.Location = new System.Drawing.Point(4, 22);
-			this.descritionPage.Name = "descritionPage";
-			this.descritionPage.Padding = new System.Windows.Forms.Padding(3);
-			this.descritionPage.Size = new System.Drawing.Size(384, 146);
-			this.descritionPage.TabIndex = 1;
-			this.descritionPage.Text = "Magyarázat";
-			this.descritionPage.UseVisualStyleBackColor = true;
+			this.descriptionPage.Controls.Add(this.explanationPanel);
+			this.descriptionPage.Location = new System.Drawing.Point(4, 22);
+			this.descriptionPage.Name = "descriptionPage";
+			this.descriptionPage.Padding = new System.Windows.Forms.Padding(3);
+			this.descriptionPage.Size = new System.Drawing.Size(384, 146);
+			this.descriptionPage.TabIndex = 1;
+			this.descriptionPage.Text = "Magyarázat";
+			this.descriptionPage.UseVisualStyleBackColor = true;
 			// 
 			// DataPathDialog
 			// 
@@ -463,7 +463,7 @@ namespace CalendarTray
 			this.pathPage.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.Grid)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dataGridToolStrip2)).EndInit();
-			this.descritionPage.ResumeLayout(false);
+			this.descriptionPage.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 	}

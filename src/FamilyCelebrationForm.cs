@@ -40,9 +40,9 @@ namespace CalendarTray
             // The month combo column gets the month numbers before the rows are loaded, so each
             // Month value can be shown and picked.
             for (int month = 1; month <= 12; month++) monthColumn.Items.Add(month);
-            // LoadFamiliCelebration clears and refills this same instance, so the binding source
+            // LoadFamilyCelebration clears and refills this same instance, so the binding source
             // stays attached to it.
-            familyCelebrationDataSet = DataManager.LoadFamiliCelebration(familyCelebrationDataSet);
+            familyCelebrationDataSet = DataManager.LoadFamilyCelebration(familyCelebrationDataSet);
             // Sorting only happens once, after loading. Rows added later keep their position until
             // the grid is sorted again.
             Grid.Sort(monthColumn, ListSortDirection.Ascending);
@@ -54,7 +54,7 @@ namespace CalendarTray
         #region Form Function Methods
         protected override void AcceptChanges()
         {
-            DataManager.SaveFamiliCelebration(familyCelebrationDataSet);
+            DataManager.SaveFamilyCelebration(familyCelebrationDataSet);
         }
 
         protected override void RejectChanges()

@@ -83,7 +83,7 @@ namespace CalendarTray
           /// with calendar files by position in name order, so the files of one backup (one time
           /// stamp) share a row.
           /// </summary>
-          private void SelectDataBaseBrowser_Load(object sender, EventArgs e)
+          private void SelectSavedFilesBrowser_Load(object sender, EventArgs e)
           {
                // The calendar files fix the row count. Every later pass only fills rows that
                // already exist.
@@ -290,7 +290,7 @@ namespace CalendarTray
                this.KeyPreview = true;
                this.Name = "SelectSavedFilesBrowser";
                this.ShowInfoLabel = false;
-               this.Load += new System.EventHandler(this.SelectDataBaseBrowser_Load);
+               this.Load += new System.EventHandler(this.SelectSavedFilesBrowser_Load);
                this.FunctionPanel.ResumeLayout(false);
                this.DataPanel.ResumeLayout(false);
                this.ButtonsPanel.ResumeLayout(false);

@@ -129,15 +129,15 @@ namespace CalendarTray
         private System.Windows.Forms.Label licenceNameLabel;
         private System.Windows.Forms.Label userLabel;
         private System.Windows.Forms.Label thankLabel;
-        private System.Windows.Forms.Panel oderLinkPanel;
-        private System.Windows.Forms.LinkLabel oderLinkLabel;
+        private System.Windows.Forms.Panel orderLinkPanel;
+        private System.Windows.Forms.LinkLabel orderLinkLabel;
 		private System.Windows.Forms.ToolStripMenuItem newItem2HoursBtn;
 		private System.Windows.Forms.ToolStripMenuItem newItem4HoursBtn;
 		private System.Windows.Forms.ToolStripMenuItem newItem8HoursBtn;
 		private System.Windows.Forms.ToolStripMenuItem newItem1HoursBtn;
         private System.Windows.Forms.ToolStrip toolStrip;
         private System.Windows.Forms.ToolStripDropDownButton settingsMenu;
-		private System.Windows.Forms.ToolStripMenuItem settingsTollStripBtn;
+		private System.Windows.Forms.ToolStripMenuItem settingsToolStripBtn;
 		private System.Windows.Forms.ToolStripMenuItem emailToolStripBtn;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
         private System.Windows.Forms.ToolStripDropDownButton maintenanceMenu;
@@ -147,10 +147,10 @@ namespace CalendarTray
         private System.Windows.Forms.ToolStripMenuItem downloadMenu;
 		private System.Windows.Forms.ToolStripMenuItem unworkingDaysBtn;
 		private System.Windows.Forms.ToolStripMenuItem namedaysBtn;
-        private System.Windows.Forms.ToolStripMenuItem familyCelebrationLodingBtn;
+        private System.Windows.Forms.ToolStripMenuItem familyCelebrationLoadingBtn;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator15;
         private System.Windows.Forms.ToolStripMenuItem contactListBtn;
-        private System.Windows.Forms.ToolStripMenuItem familiCelebrationBtn;
+        private System.Windows.Forms.ToolStripMenuItem familyCelebrationBtn;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
         private System.Windows.Forms.ToolStripDropDownButton helpMenu;
 		private System.Windows.Forms.ToolStripMenuItem descriptionToolStripBtn;
@@ -216,8 +216,8 @@ namespace CalendarTray
             this.xCalendarDataSet = new CalendarTray.XCalendarDataSet();
             this.reklamGroupBox = new System.Windows.Forms.GroupBox();
             this.orderPanel = new System.Windows.Forms.Panel();
-            this.oderLinkPanel = new System.Windows.Forms.Panel();
-            this.oderLinkLabel = new System.Windows.Forms.LinkLabel();
+            this.orderLinkPanel = new System.Windows.Forms.Panel();
+            this.orderLinkLabel = new System.Windows.Forms.LinkLabel();
             this.thankLabel = new System.Windows.Forms.Label();
             this.licenceNameLabel = new System.Windows.Forms.Label();
             this.userLabel = new System.Windows.Forms.Label();
@@ -332,7 +332,7 @@ namespace CalendarTray
             this.fromDateEdit = new Cobra.Custom.DateEdit();
             this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.settingsMenu = new System.Windows.Forms.ToolStripDropDownButton();
-            this.settingsTollStripBtn = new System.Windows.Forms.ToolStripMenuItem();
+            this.settingsToolStripBtn = new System.Windows.Forms.ToolStripMenuItem();
             this.emailToolStripBtn = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
             this.maintenanceMenu = new System.Windows.Forms.ToolStripDropDownButton();
@@ -342,10 +342,10 @@ namespace CalendarTray
             this.downloadMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.unworkingDaysBtn = new System.Windows.Forms.ToolStripMenuItem();
             this.namedaysBtn = new System.Windows.Forms.ToolStripMenuItem();
-            this.familyCelebrationLodingBtn = new System.Windows.Forms.ToolStripMenuItem();
+            this.familyCelebrationLoadingBtn = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator15 = new System.Windows.Forms.ToolStripSeparator();
             this.contactListBtn = new System.Windows.Forms.ToolStripMenuItem();
-            this.familiCelebrationBtn = new System.Windows.Forms.ToolStripMenuItem();
+            this.familyCelebrationBtn = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.helpMenu = new System.Windows.Forms.ToolStripDropDownButton();
             this.descriptionToolStripBtn = new System.Windows.Forms.ToolStripMenuItem();
@@ -377,7 +377,7 @@ namespace CalendarTray
             ((System.ComponentModel.ISupportInitialize)(this.xCalendarDataSet)).BeginInit();
             this.reklamGroupBox.SuspendLayout();
             this.orderPanel.SuspendLayout();
-            this.oderLinkPanel.SuspendLayout();
+            this.orderLinkPanel.SuspendLayout();
             this.monthGroupBox.SuspendLayout();
             this.dayGroupBox.SuspendLayout();
             this.contextMenuStrip.SuspendLayout();
@@ -530,7 +530,7 @@ namespace CalendarTray
             // 
             // orderPanel
             // 
-            this.orderPanel.Controls.Add(this.oderLinkPanel);
+            this.orderPanel.Controls.Add(this.orderLinkPanel);
             this.orderPanel.Controls.Add(this.thankLabel);
             this.orderPanel.Controls.Add(this.licenceNameLabel);
             this.orderPanel.Controls.Add(this.userLabel);
@@ -541,28 +541,28 @@ namespace CalendarTray
             this.orderPanel.TabIndex = 1;
             this.orderPanel.Visible = false;
             // 
-            // oderLinkPanel
+            // orderLinkPanel
             // 
-            this.oderLinkPanel.Controls.Add(this.oderLinkLabel);
-            this.oderLinkPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.oderLinkPanel.Location = new System.Drawing.Point(0, 75);
-            this.oderLinkPanel.Name = "oderLinkPanel";
-            this.oderLinkPanel.Size = new System.Drawing.Size(249, 25);
-            this.oderLinkPanel.TabIndex = 3;
+            this.orderLinkPanel.Controls.Add(this.orderLinkLabel);
+            this.orderLinkPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.orderLinkPanel.Location = new System.Drawing.Point(0, 75);
+            this.orderLinkPanel.Name = "orderLinkPanel";
+            this.orderLinkPanel.Size = new System.Drawing.Size(249, 25);
+            this.orderLinkPanel.TabIndex = 3;
             // 
-            // oderLinkLabel
+            // orderLinkLabel
             // 
-            this.oderLinkLabel.Image = global::CalendarTray.Properties.Resources.buying_car;
-            this.oderLinkLabel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.oderLinkLabel.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(108)))), ((int)(((byte)(108)))), ((int)(((byte)(255)))));
-            this.oderLinkLabel.Location = new System.Drawing.Point(61, 5);
-            this.oderLinkLabel.Name = "oderLinkLabel";
-            this.oderLinkLabel.Size = new System.Drawing.Size(120, 13);
-            this.oderLinkLabel.TabIndex = 1;
-            this.oderLinkLabel.TabStop = true;
-            this.oderLinkLabel.Text = "Licenc megrendelés";
-            this.oderLinkLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.oderLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.oderLinkLabel_LinkClicked);
+            this.orderLinkLabel.Image = global::CalendarTray.Properties.Resources.buying_car;
+            this.orderLinkLabel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.orderLinkLabel.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(108)))), ((int)(((byte)(108)))), ((int)(((byte)(255)))));
+            this.orderLinkLabel.Location = new System.Drawing.Point(61, 5);
+            this.orderLinkLabel.Name = "orderLinkLabel";
+            this.orderLinkLabel.Size = new System.Drawing.Size(120, 13);
+            this.orderLinkLabel.TabIndex = 1;
+            this.orderLinkLabel.TabStop = true;
+            this.orderLinkLabel.Text = "Licenc megrendelés";
+            this.orderLinkLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.orderLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.orderLinkLabel_LinkClicked);
             // 
             // thankLabel
             // 
@@ -1555,7 +1555,7 @@ namespace CalendarTray
             // settingsMenu
             // 
             this.settingsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.settingsTollStripBtn,
+            this.settingsToolStripBtn,
             this.emailToolStripBtn});
             this.settingsMenu.Image = global::CalendarTray.Properties.Resources.gear;
             this.settingsMenu.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -1563,13 +1563,13 @@ namespace CalendarTray
             this.settingsMenu.Size = new System.Drawing.Size(92, 22);
             this.settingsMenu.Text = "Beállítások";
             // 
-            // settingsTollStripBtn
+            // settingsToolStripBtn
             // 
-            this.settingsTollStripBtn.Image = global::CalendarTray.Properties.Resources.gear;
-            this.settingsTollStripBtn.Name = "settingsTollStripBtn";
-            this.settingsTollStripBtn.Size = new System.Drawing.Size(225, 22);
-            this.settingsTollStripBtn.Text = "Működési beállítások";
-            this.settingsTollStripBtn.Click += new System.EventHandler(this.settingsTollStripBtn_Click);
+            this.settingsToolStripBtn.Image = global::CalendarTray.Properties.Resources.gear;
+            this.settingsToolStripBtn.Name = "settingsToolStripBtn";
+            this.settingsToolStripBtn.Size = new System.Drawing.Size(225, 22);
+            this.settingsToolStripBtn.Text = "Működési beállítások";
+            this.settingsToolStripBtn.Click += new System.EventHandler(this.settingsToolStripBtn_Click);
             // 
             // emailToolStripBtn
             // 
@@ -1593,7 +1593,7 @@ namespace CalendarTray
             this.downloadMenu,
             this.toolStripSeparator15,
             this.contactListBtn,
-            this.familiCelebrationBtn});
+            this.familyCelebrationBtn});
             this.maintenanceMenu.Image = global::CalendarTray.Properties.Resources.maintenance;
             this.maintenanceMenu.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.maintenanceMenu.Name = "maintenanceMenu";
@@ -1626,7 +1626,7 @@ namespace CalendarTray
             this.downloadMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.unworkingDaysBtn,
             this.namedaysBtn,
-            this.familyCelebrationLodingBtn});
+            this.familyCelebrationLoadingBtn});
             this.downloadMenu.Image = global::CalendarTray.Properties.Resources.import;
             this.downloadMenu.Name = "downloadMenu";
             this.downloadMenu.Size = new System.Drawing.Size(209, 22);
@@ -1646,12 +1646,12 @@ namespace CalendarTray
             this.namedaysBtn.Text = "Névnapok";
             this.namedaysBtn.Click += new System.EventHandler(this.namedaysBtn_Click);
             // 
-            // familyCelebrationLodingBtn
+            // familyCelebrationLoadingBtn
             // 
-            this.familyCelebrationLodingBtn.Name = "familyCelebrationLodingBtn";
-            this.familyCelebrationLodingBtn.Size = new System.Drawing.Size(184, 22);
-            this.familyCelebrationLodingBtn.Text = "Családi ünnepek";
-            this.familyCelebrationLodingBtn.Click += new System.EventHandler(this.familyCelebrationLodingBtn_Click);
+            this.familyCelebrationLoadingBtn.Name = "familyCelebrationLoadingBtn";
+            this.familyCelebrationLoadingBtn.Size = new System.Drawing.Size(184, 22);
+            this.familyCelebrationLoadingBtn.Text = "Családi ünnepek";
+            this.familyCelebrationLoadingBtn.Click += new System.EventHandler(this.familyCelebrationLoadingBtn_Click);
             // 
             // toolStripSeparator15
             // 
@@ -1666,13 +1666,13 @@ namespace CalendarTray
             this.contactListBtn.Text = "Címtár";
             this.contactListBtn.Click += new System.EventHandler(this.contactListBtn_Click);
             // 
-            // familiCelebrationBtn
+            // familyCelebrationBtn
             // 
-            this.familiCelebrationBtn.Image = global::CalendarTray.Properties.Resources.celebration;
-            this.familiCelebrationBtn.Name = "familiCelebrationBtn";
-            this.familiCelebrationBtn.Size = new System.Drawing.Size(209, 22);
-            this.familiCelebrationBtn.Text = "Családi ünnepek";
-            this.familiCelebrationBtn.Click += new System.EventHandler(this.familiCelebrationBtn_Click);
+            this.familyCelebrationBtn.Image = global::CalendarTray.Properties.Resources.celebration;
+            this.familyCelebrationBtn.Name = "familyCelebrationBtn";
+            this.familyCelebrationBtn.Size = new System.Drawing.Size(209, 22);
+            this.familyCelebrationBtn.Text = "Családi ünnepek";
+            this.familyCelebrationBtn.Click += new System.EventHandler(this.familyCelebrationBtn_Click);
             // 
             // toolStripSeparator9
             // 
@@ -1878,7 +1878,7 @@ namespace CalendarTray
             ((System.ComponentModel.ISupportInitialize)(this.xCalendarDataSet)).EndInit();
             this.reklamGroupBox.ResumeLayout(false);
             this.orderPanel.ResumeLayout(false);
-            this.oderLinkPanel.ResumeLayout(false);
+            this.orderLinkPanel.ResumeLayout(false);
             this.monthGroupBox.ResumeLayout(false);
             this.dayGroupBox.ResumeLayout(false);
             this.contextMenuStrip.ResumeLayout(false);

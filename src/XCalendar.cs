@@ -163,7 +163,7 @@ namespace CalendarTray
 			settingRow = DataManager.LoadSettings(settingsDataSet);
 			categoryFormDataSet = DataManager.LoadCategory(categoryFormDataSet);
 			contactListDataSet = DataManager.LoadContact(contactListDataSet);
-            familyCelebrationDataSet = DataManager.LoadFamiliCelebration(familyCelebrationDataSet);
+            familyCelebrationDataSet = DataManager.LoadFamilyCelebration(familyCelebrationDataSet);
 			xCalendarDataSet = DataManager.LoadCalendar(xCalendarDataSet);
 		}
 		void Calendar_Shown(object sender, EventArgs e)
@@ -1076,9 +1076,9 @@ namespace CalendarTray
 				}
 			}
 		}
-		private void DeleteLastTarget(string pTargerPath, string pFileName)
+		private void DeleteLastTarget(string pTargetPath, string pFileName)
 		{
-			string[] files = System.IO.Directory.GetFiles(pTargerPath, pFileName);
+			string[] files = System.IO.Directory.GetFiles(pTargetPath, pFileName);
 			if (files.Length == 0) return;
 			DateTime dt = System.IO.File.GetLastWriteTime(files[0]);
 			int ind = 0;
@@ -1153,14 +1153,14 @@ namespace CalendarTray
                 settingRow = DataManager.LoadSettings(settingsDataSet);
                 categoryFormDataSet = DataManager.LoadCategory(categoryFormDataSet);
                 contactListDataSet = DataManager.LoadContact(contactListDataSet);
-                familyCelebrationDataSet = DataManager.LoadFamiliCelebration(familyCelebrationDataSet);
+                familyCelebrationDataSet = DataManager.LoadFamilyCelebration(familyCelebrationDataSet);
 				Refill(DateTime.Today);
 				FillBrowser();
 				SelectDefaultCategory();
 			}
 		}
 
-		void settingsTollStripBtn_Click(object sender, EventArgs e)
+		void settingsToolStripBtn_Click(object sender, EventArgs e)
 		{
 			SettingsDialog frm = new SettingsDialog(Height, Width);
 			if (frm.ShowDialog() == DialogResult.OK)
@@ -1286,14 +1286,14 @@ namespace CalendarTray
 
 		}
 
-        void familyCelebrationLodingBtn_Click(object sender, EventArgs e)
+        void familyCelebrationLoadingBtn_Click(object sender, EventArgs e)
         {
             if (CMessageBox.Show(this, "Családi ünnepek betöltése indulhat?", "Családi ünnepek betöltése", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, "") == DialogResult.No) return;
             waitBox.Start("Névnapok betöltése", false);
             waitBox.Line = "Betöltési folyamat";
             try
             {
-                familyCelebrationDataSet = DataManager.LoadFamiliCelebration(familyCelebrationDataSet);
+                familyCelebrationDataSet = DataManager.LoadFamilyCelebration(familyCelebrationDataSet);
                 foreach (FamilyCelebrationDataSet.FamilyCelebrationRow row in familyCelebrationDataSet.FamilyCelebration.Rows)
                 {
                     itemHours = 1;
@@ -1331,7 +1331,7 @@ namespace CalendarTray
             dialog.ShowDialog();
         }
 
-        void familiCelebrationBtn_Click(object sender, EventArgs e)
+        void familyCelebrationBtn_Click(object sender, EventArgs e)
         {
             FamilyCelebrationForm dialog = new FamilyCelebrationForm();
             dialog.ShowDialog();
@@ -1513,7 +1513,7 @@ namespace CalendarTray
 			}
 		}
 
-	    void oderLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+	    void orderLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	    {
 	        BaseUtils.StartBrowser(this, "http://www.vendor.example/naptar_megrendeles.html", true);
 	    }

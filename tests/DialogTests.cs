@@ -58,7 +58,7 @@ namespace CalendarTray.Tests
 			XCalendar form = Ui.StartMainWindow();
 			try
 			{
-				var seen = Ui.Answer(() => Ui.Click(form, "settingsTollStripBtn"),
+				var seen = Ui.Answer(() => Ui.Click(form, "settingsToolStripBtn"),
 					f => { Ui.Get<TextBox>(f, "widthEdit").Text = ""; Ui.Ok(f); },
 					Ui.Ok,
 					f =>
@@ -176,11 +176,11 @@ namespace CalendarTray.Tests
 			var stored = new FamilyCelebrationDataSet();
 			Guid ident = Guid.NewGuid();
 			stored.FamilyCelebration.Rows.Add(5, 12, "Anya születésnapja", ident);
-			DataManager.SaveFamiliCelebration(stored);
+			DataManager.SaveFamilyCelebration(stored);
 			XCalendar form = Ui.StartMainWindow();
 			try
 			{
-				Ui.Answer(() => Ui.Click(form, "familiCelebrationBtn"), f =>
+				Ui.Answer(() => Ui.Click(form, "familyCelebrationBtn"), f =>
 				{
 					DataRow saved = Current(f, 0);
 					Tool(f, 0);
@@ -193,7 +193,7 @@ namespace CalendarTray.Tests
 				});
 			}
 			finally { Ui.Close(form); }
-			var rows = DataManager.LoadFamiliCelebration(new FamilyCelebrationDataSet()).FamilyCelebration.OrderBy(r => r.Month).ToList();
+			var rows = DataManager.LoadFamilyCelebration(new FamilyCelebrationDataSet()).FamilyCelebration.OrderBy(r => r.Month).ToList();
 			Assert.Equal(new[] { "5.12 Anya születésnapja", "11.3 Házassági évforduló" }, rows.Select(r => r.Month + "." + r.Day + " " + r.Name));
 			Assert.All(rows, r => Assert.NotEqual(Guid.Empty, (Guid)r["Ident"]));
 			Assert.Equal(2, rows.Select(r => r["Ident"]).Distinct().Count());

@@ -15,20 +15,20 @@ namespace CalendarTray.Tests
 		public void FamilyCelebrationsBecomeItemsThisYearOnlyOnce()
 		{
 			Ui.NewDataFolder();
-			FamilyCelebrationDataSet family = DataManager.LoadFamiliCelebration(new FamilyCelebrationDataSet());
+			FamilyCelebrationDataSet family = DataManager.LoadFamilyCelebration(new FamilyCelebrationDataSet());
 			foreach (var c in new[] { Tuple.Create(3, 8, "Anya születésnapja"), Tuple.Create(11, 25, "Házassági évforduló") })
 			{
 				var row = (FamilyCelebrationDataSet.FamilyCelebrationRow)family.FamilyCelebration.NewRow();
 				row.Month = c.Item1; row.Day = c.Item2; row.Name = c.Item3; row["Ident"] = Guid.NewGuid();
 				family.FamilyCelebration.Rows.Add(row);
 			}
-			DataManager.SaveFamiliCelebration(family);
+			DataManager.SaveFamilyCelebration(family);
 			XCalendar form = Ui.StartMainWindow();
 			try
 			{
 				for (int run = 0; run < 2; run++)
 				{
-					var seen = Ui.Answer(() => Ui.Click(form, "familyCelebrationLodingBtn"), DialogResult.Yes, DialogResult.OK);
+					var seen = Ui.Answer(() => Ui.Click(form, "familyCelebrationLoadingBtn"), DialogResult.Yes, DialogResult.OK);
 					Assert.Equal("Családi ünnepek sikeresen betöltve", seen.Last());
 				}
 				var rows = Drive.Stored().OrderBy(r => r.StartDateTime).ToList();

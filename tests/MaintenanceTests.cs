@@ -71,7 +71,7 @@ namespace CalendarTray.Tests
 			DataManager.LoadSettings(new SettingParamDataSet());
 			CategoryFormDataSet categories = DataManager.LoadCategory(new CategoryFormDataSet());
 			DataManager.LoadContact(new ContactListDataSet());
-			DataManager.LoadFamiliCelebration(new FamilyCelebrationDataSet());
+			DataManager.LoadFamilyCelebration(new FamilyCelebrationDataSet());
 			foreach (string kind in new[] { "Calendar", "Category", "Settings", "Contact", "FamilyCelebration" })
 				File.Copy(Path.Combine(dir, kind + ".xml"), Path.Combine(backup, kind + "_202601011200.xml"));
 			File.Delete(Path.Combine(dir, "Calendar.xml"));
