@@ -75,11 +75,6 @@ namespace CalendarTray
 					reader.Close();
 					this.dataManagerDataSet.DataPath.Clear();
 					PluginParam.ReadXml(this.dataManagerDataSet, xml);
-
-					if (this.dataManagerDataSet.DataPath.Rows.Count > 0)
-					{
-						row = (DataManagerDataSet.DataPathRow) this.dataManagerDataSet.DataPath.Rows[0];
-					}
 				}
 				else
 				{

@@ -103,7 +103,6 @@ namespace CalendarTray
                     this.Browser.Rows[rowIndex].Cells[familyCelebrationColumn.Index].Value = string.Empty;
                }
                int FoundFileCount = FoundFiles.Length;
-               FoundFiles = null;
                FoundFiles = Directory.GetFiles(mBackupPath, "Category*.xml");
                Array.Sort(FoundFiles);
                // The count is capped at the row count. With 3 calendar and 5 category files, only
@@ -116,7 +115,6 @@ namespace CalendarTray
                {
                     this.Browser.Rows[rowIndex].Cells[categoryColumn.Index].Value = FoundFiles[rowIndex];
                }
-               FoundFiles = null;
                FoundFiles = Directory.GetFiles(mBackupPath, "Settings*.xml");
                Array.Sort(FoundFiles);
 
@@ -127,7 +125,6 @@ namespace CalendarTray
                {
                     this.Browser.Rows[rowIndex].Cells[settingColumn.Index].Value = FoundFiles[rowIndex];
                }
-               FoundFiles = null;
                FoundFiles = Directory.GetFiles(mBackupPath, "Contact*.xml");
                Array.Sort(FoundFiles);
 
@@ -138,7 +135,6 @@ namespace CalendarTray
                {
                     this.Browser.Rows[rowIndex].Cells[contactColumn.Index].Value = FoundFiles[rowIndex];
                }
-               FoundFiles = null;
                FoundFiles = Directory.GetFiles(mBackupPath, "FamilyCelebration*.xml");
                Array.Sort(FoundFiles);
 

@@ -34,7 +34,6 @@ namespace CalendarTray
           /// </summary>
           public void Show(string pFilename)
           {
-               string AktDir = Path.GetDirectoryName(Application.ExecutablePath);
                string filename = Path.GetDirectoryName(Application.ExecutablePath) + "\\" + pFilename;
 
                if (pFilename.Length > 0)

@@ -36,7 +36,6 @@ namespace CalendarTray
       	private SmtpConfigDialogDataSet.SmtpDatabaseRow smtpRow = null;
 		private LicenceInformation li = new LicenceInformation();
 		private WebClient Client = new WebClient();
-		string[] args = Environment.GetCommandLineArgs();
 		private bool IsLicence = true;
 		private bool mIsBuiltIn = false;
 		private bool firstStart = false;
@@ -251,10 +250,6 @@ namespace CalendarTray
 		
 		private void Refill(DateTime ADate)
 		{
-			DateTime dt = Convert.ToDateTime("0001.01.01 0:00:00");
-			DateTime d1 =  DateTime.Today;
-			if (ADate.Year > 1999) d1 = ADate;
-
 			try
 			{
 				xCalendarDataSet = DataManager.LoadCalendar(xCalendarDataSet);
@@ -949,12 +944,11 @@ namespace CalendarTray
 		}
 		private XCalendarDataSet.LorlaliaCalendarRow CalendarRow(DateTime pDateTime)
 		{
-			XCalendarDataSet.LorlaliaCalendarRow row = null;
 			foreach (XCalendarDataSet.LorlaliaCalendarRow r in xCalendarDataSet.LorlaliaCalendar.Rows)
 			{
 				if (r.StartDateTime == pDateTime) return r;
 			}
-			return row;
+			return null;
 		}
 
 		
@@ -1314,7 +1308,6 @@ namespace CalendarTray
         }
 		private bool ExistingCalendarItem(string pText, DateTime pDate)
 		{
-			DateTime dt = new DateTime(DateTime.Today.Year, pDate.Month, pDate.Day);
 			foreach (XCalendarDataSet.LorlaliaCalendarRow row in xCalendarDataSet.LorlaliaCalendar.Rows)
 			{
 				if(row.Note == pText && pDate == row.StartDateTime)
@@ -1414,9 +1407,8 @@ namespace CalendarTray
 			DateTime dt = DateTime.MinValue;
 			if (!fromDateEdit.DataField.IsNull) dt = (DateTime)fromDateEdit.Value;
 			
-			System.Data.DataTable dt2 = null;
 			xCalendarDataSet.LorlaliaCalendar.DefaultView.Sort = "StartDateTime ASC";
-			dt2 = xCalendarDataSet.LorlaliaCalendar.DefaultView.ToTable();
+			System.Data.DataTable dt2 = xCalendarDataSet.LorlaliaCalendar.DefaultView.ToTable();
 			for (int i = 0; i < dt2.Rows.Count; i++)
 			{
 				if (Regex.IsMatch(dt2.Rows[i]["Note"].ToString(), filterEdit.Text, RegexOptions.IgnoreCase))
@@ -1449,9 +1441,8 @@ namespace CalendarTray
 			DateTime dt = DateTime.MaxValue;
 			if (!fromDateEdit.DataField.IsNull) dt = (DateTime)fromDateEdit.Value;
 			
-			System.Data.DataTable dt2 = null;
 			xCalendarDataSet.LorlaliaCalendar.DefaultView.Sort = "StartDateTime DESC";
-			dt2 = xCalendarDataSet.LorlaliaCalendar.DefaultView.ToTable();
+			System.Data.DataTable dt2 = xCalendarDataSet.LorlaliaCalendar.DefaultView.ToTable();
 			for (int i = 0; i < dt2.Rows.Count; i++)
 			{
 				if (Regex.IsMatch(dt2.Rows[i]["Note"].ToString(), filterEdit.Text, RegexOptions.IgnoreCase))
@@ -1568,7 +1559,6 @@ namespace CalendarTray
 	        	    CMessageBox.Warning("Sikertelen frissítés");
 				    break;
 			}
-			checkVersion = null;
 		}
 		
 		void relatedDataLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1596,8 +1586,7 @@ namespace CalendarTray
 		{
 			smtpRow = DataManager.LoadSmtp();
 			string decryptedPassword = StringEncryption.Decrypt(smtpRow.SmtpPassword, "<encryption-key>");
-        	CalendarItem calItem;
-			calItem = contextItem;
+        	CalendarItem calItem = contextItem;
 			try
 			{
 				Google.GData.Calendar.CalendarService service = CalendarHelper.GetService("CalendarTray", smtpRow.SmtpLoginName, decryptedPassword);
