@@ -366,19 +366,19 @@ namespace CalendarTray
 		{
 			UpdateCalendarItem(e.Item.StartDate, e.Item.EndDate, e.Item.Text, e.Item.Tag);
 		}
-		private void UpdateCalendarItem(DateTime ItemStartDate, DateTime ItemEndDate, string ItemText, object ItemTag )
+		private void UpdateCalendarItem(DateTime pStartDate, DateTime pEndDate, string pText, object pTag)
 		{
-			if (ItemTag == null) return;
-			Guid item = new Guid(ItemTag.ToString().Substring(0, 36));
+			if (pTag == null) return;
+			Guid identifier = new Guid(pTag.ToString().Substring(0, 36));
 			XCalendarDataSet.LorlaliaCalendarRow calendarRow = null;
 			try
 			{
-				calendarRow = xCalendarDataSet.LorlaliaCalendar.FindByIdentifier(item);
+				calendarRow = xCalendarDataSet.LorlaliaCalendar.FindByIdentifier(identifier);
 				if (calendarRow != null)
 				{
-					calendarRow.StartDateTime = ItemStartDate;
-					calendarRow.EndDateTime = ItemEndDate;
-					calendarRow.Note = ItemText;
+					calendarRow.StartDateTime = pStartDate;
+					calendarRow.EndDateTime = pEndDate;
+					calendarRow.Note = pText;
 					calendarRow.Period = (decimal)((calendarRow.EndDateTime - calendarRow.StartDateTime).TotalMinutes/60);
 					CalendarSave();
 					RefillCalendarItems();
