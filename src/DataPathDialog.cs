@@ -37,14 +37,7 @@ namespace CalendarTray
         private TextColumn databasePathColumn;
         private TextColumn backupPathColumn;
         private IdentityColumn idColumn;
-		private string datapathName;
-		public string DatapathName
-		{
-			get =>
-				datapathName;
-			set =>
-				datapathName = value;
-		}
+		public string DatapathName { get; set; }
 		private LicenceInformation licenceInformation = new LicenceInformation();
 		private System.ComponentModel.IContainer components = null;
 
